@@ -1,0 +1,56 @@
+using System.Linq;
+using System.Threading;
+using EDIDEmulator;
+
+namespace EDID_Standalone_App
+{
+    /// <summary>
+    /// Sample sequence; every step is followed by a fixed 500 ms pause, so a full run blocks the
+    /// calling thread for about 6.5 seconds (13 steps).
+    /// </summary>
+    class SampleCode
+    {
+        //Performing link training or generating stream of link training patterns from source side
+        public void Set_FRL_Mode(EDIDEngine _Edid)
+        {
+            _Edid.InitializeTestEngine(false);
+            Thread.Sleep(500);
+
+            _Edid.SetToSourceTestingMode();
+            Thread.Sleep(500);
+
+            _Edid.Set_FLT_No_Timeout(true);
+            Thread.Sleep(500);
+
+            _Edid.Set_FLT_Ready(true);
+            Thread.Sleep(500);
+
+            _Edid.Set_FRL_Start(false);
+            Thread.Sleep(500);
+
+            _Edid.Set_Ln1_Ln0_LTP_req(LinkTrainingPattern.LTP_5, LinkTrainingPattern.LTP_6);
+            Thread.Sleep(500);
+
+            _Edid.Set_Ln3_Ln2_LTP_req(LinkTrainingPattern.LTP_7, LinkTrainingPattern.LTP_8);
+            Thread.Sleep(500);
+
+            _Edid.Set_FLT_Update(true);
+            Thread.Sleep(500);
+
+            // Per-lane requests are cleared to LTP_0 only after the update flag is raised with
+            // patterns 5 to 8.
+            _Edid.Set_Ln1_Ln0_LTP_req(LinkTrainingPattern.LTP_0, LinkTrainingPattern.LTP_0);
+            Thread.Sleep(500);
+
+            _Edid.Set_Ln3_Ln2_LTP_req(LinkTrainingPattern.LTP_0, LinkTrainingPattern.LTP_0);
+            Thread.Sleep(500);
+
+            _Edid.Set_FLT_Update(false);
+            Thread.Sleep(500);
+
+            // FRL start is held false earlier and only raised as the last step.
+            _Edid.Set_FRL_Start(true);
+            Thread.Sleep(500);
+        }
+    }
+}

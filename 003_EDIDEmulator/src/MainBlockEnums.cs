@@ -1,0 +1,33 @@
+namespace EDIDEmulator
+{
+    /// <summary>
+    /// Starts at 1, so a default of 0 matches no named ratio.
+    /// </summary>
+    public enum ASPECTRATIO
+    {
+        AR4_3 = 1,
+        AR16_9,
+        AR64_27,
+        AR256_135
+    };
+
+    //Main Block Enums
+    public enum BlockType
+    {
+        MAINBLOCK = 0,
+        CEA = 1,
+        DI = 2,
+        DPVL = 3,
+        LS = 4,
+        VTB = 5
+    };
+
+    /// <summary>
+    /// Tells whether a ByteData index refers to the main block or an extension block.
+    /// </summary>
+    public enum BLOCK_TYPE
+    {
+        MainBlock = 0,
+        ExtensionBlock = 1
+    }
+}
