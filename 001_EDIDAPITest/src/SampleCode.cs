@@ -110,7 +110,7 @@ namespace EDID_API_Test
             //Step(2)
             //0x42[3:0] Ln1_Ln0_LTP_req 
             //0x43[3:0] Ln3_Ln2_LTP_req            
-            ret = this._Edid.Set_Ln1_Ln0_LTP_req(EDIDEmulator.LinkTrainingPattern.Set5, EDIDEmulator.LinkTrainingPattern.Set6);
+            ret = this._Edid.Set_Ln1_Ln0_LTP_req(EDIDEmulator.LinkTrainingPattern.LTP5, EDIDEmulator.LinkTrainingPattern.LTP6);
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -122,7 +122,7 @@ namespace EDID_API_Test
             Console.WriteLine("Get Ln0 LTP req " + this._Edid.Get_Ln0_LTP_req());
             Console.WriteLine("Get Ln1 LTP req " + this._Edid.Get_Ln1_LTP_req());
 
-            ret = this._Edid.Set_Ln3_Ln2_LTP_req(EDIDEmulator.LinkTrainingPattern.Set7, EDIDEmulator.LinkTrainingPattern.Set8);
+            ret = this._Edid.Set_Ln3_Ln2_LTP_req(EDIDEmulator.LinkTrainingPattern.LTP7, EDIDEmulator.LinkTrainingPattern.LTP8);
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -151,7 +151,7 @@ namespace EDID_API_Test
             //Initialize the ltp = 0 on 0x42, 0x43
             //0x42[3:0] Ln1_Ln0_LTP_req 
             //0x43[3:0] Ln3_Ln2_LTP_req            
-            ret = this._Edid.Set_Ln1_Ln0_LTP_req(EDIDEmulator.LinkTrainingPattern.Set0, EDIDEmulator.LinkTrainingPattern.Set0);
+            ret = this._Edid.Set_Ln1_Ln0_LTP_req(EDIDEmulator.LinkTrainingPattern.NoLTP, EDIDEmulator.LinkTrainingPattern.NoLTP);
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -163,7 +163,7 @@ namespace EDID_API_Test
             Console.WriteLine("Get Ln0 LTP req " + this._Edid.Get_Ln0_LTP_req());
             Console.WriteLine("Get Ln1 LTP req " + this._Edid.Get_Ln1_LTP_req());
 
-            ret = this._Edid.Set_Ln3_Ln2_LTP_req(EDIDEmulator.LinkTrainingPattern.Set0, EDIDEmulator.LinkTrainingPattern.Set0);
+            ret = this._Edid.Set_Ln3_Ln2_LTP_req(EDIDEmulator.LinkTrainingPattern.NoLTP, EDIDEmulator.LinkTrainingPattern.NoLTP);
             Thread.Sleep(500);
             if (ret == true)
             {

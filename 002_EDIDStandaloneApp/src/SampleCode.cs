@@ -28,10 +28,10 @@ namespace EDID_Standalone_App
             _Edid.Set_FRL_Start(false);
             Thread.Sleep(500);
 
-            _Edid.Set_Ln1_Ln0_LTP_req(LinkTrainingPattern.LTP_5, LinkTrainingPattern.LTP_6);
+            _Edid.Set_Ln1_Ln0_LTP_req(LinkTrainingPattern.LTP5, LinkTrainingPattern.LTP6);
             Thread.Sleep(500);
 
-            _Edid.Set_Ln3_Ln2_LTP_req(LinkTrainingPattern.LTP_7, LinkTrainingPattern.LTP_8);
+            _Edid.Set_Ln3_Ln2_LTP_req(LinkTrainingPattern.LTP7, LinkTrainingPattern.LTP8);
             Thread.Sleep(500);
 
             _Edid.Set_FLT_Update(true);
@@ -39,10 +39,10 @@ namespace EDID_Standalone_App
 
             // Per-lane requests are cleared to LTP_0 only after the update flag is raised with
             // patterns 5 to 8.
-            _Edid.Set_Ln1_Ln0_LTP_req(LinkTrainingPattern.LTP_0, LinkTrainingPattern.LTP_0);
+            _Edid.Set_Ln1_Ln0_LTP_req(LinkTrainingPattern.NoLTP, LinkTrainingPattern.NoLTP);
             Thread.Sleep(500);
 
-            _Edid.Set_Ln3_Ln2_LTP_req(LinkTrainingPattern.LTP_0, LinkTrainingPattern.LTP_0);
+            _Edid.Set_Ln3_Ln2_LTP_req(LinkTrainingPattern.NoLTP, LinkTrainingPattern.NoLTP);
             Thread.Sleep(500);
 
             _Edid.Set_FLT_Update(false);

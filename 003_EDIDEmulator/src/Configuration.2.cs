@@ -43,6 +43,14 @@ namespace EDIDEmulator
         RESERVED_9 = 9, RESERVED_A, RESERVED_B, RESERVED_C, RESERVED_D,
         SPECIAL_E, SPECIAL_F
     };
+    /// <summary>
+    /// FRL rate of SCDC register 0x31 bits 3:0 (HDMI 2.1): the link rate per lane and the lane count.
+    /// </summary>
+    public enum FRL_Rate
+    {
+        Disable_FRL = 0, FRL_3G_3Lanes = 1, FRL_6G_3Lanes = 2, FRL_6G_4Lanes = 3,
+        FRL_8G_4Lanes = 4, FRL_10G_4Lanes = 5, FRL_12G_4Lanes = 6
+    }
     public enum VIDEO_FORMAT_STRUCTURE
     {
         DEFAULT, FRAME_PACKING, SIDE_BY_SIDE_HALF, TOP_AND_BOTTOM, TYPE_4K_2K, UNKNOWN

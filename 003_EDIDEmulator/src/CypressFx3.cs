@@ -464,7 +464,6 @@ namespace EDIDEmulator {
             m_EndPoint = null;
             Connected = false;
             EdidControl.UpdateDeviceStatus(m_USBConnectionStatus);
-            SCDCS_Control.UpdateDeviceStatus(m_USBConnectionStatus);
         }
 
         static void usbDevices_DeviceAttached(object sender, EventArgs e)
@@ -488,7 +487,6 @@ namespace EDIDEmulator {
                 {
                     m_EndPoint = m_CyUSBDevice.EndPoints[0];
                     Connected = true;
-                    SCDCS_Control.UpdateDeviceStatus(m_USBConnectionStatus);
                     EdidControl.UpdateDeviceStatus(m_USBConnectionStatus);
                 }
             }

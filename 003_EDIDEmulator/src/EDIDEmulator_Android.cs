@@ -76,7 +76,7 @@ namespace EDIDEmulator
         /// </summary>
         /// <param name="subElementName">Name of the SubElement</param>
         /// <param name="data">An list of address location in the EDID ROM where this data resides in</param>
-        public EDIDSubElement(string subElementName, List<ByteData> data, ValueEditOption editorType, Dictionary<string, byte> elemetFixedValues = null)
+        public EDIDSubElement(string subElementName, List<ByteData> data, ValueEditOption editorType = ValueEditOption.VARIABLE, Dictionary<string, byte> elemetFixedValues = null)
         {
             m_TagIndex = Edid.m_TagIndex++;
             m_ElementName = subElementName;
@@ -87,7 +87,7 @@ namespace EDIDEmulator
                 m_Options = new Dictionary<string, byte>(elemetFixedValues);
             }
             m_Value = "";
-            // Reading memory here needs m_Data to be non-null; for VALUE_LIST it also needs
+            // Reading memory here needs m_Data to be non-null; for FIXED_LIST it also needs
             // m_Options, which stays null when no fixed values are passed.
             UpdateFromSnapMemory();
         }
@@ -127,7 +127,7 @@ namespace EDIDEmulator
         }
 
         /// <summary>
-        /// If the ValueEditorType is VALUE_LIST then this will represent the corresponding value
+        /// If the ValueEditorType is FIXED_LIST then this will represent the corresponding value
         /// </summary>
         public Dictionary<string, byte> Options
         {
@@ -192,7 +192,7 @@ namespace EDIDEmulator
         public bool UpdateFromSnapMemory()
         {
             bool success = true;
-            if (m_ValueEditorType == ValueEditOption.VALUE_LIST)
+            if (m_ValueEditorType == ValueEditOption.FIXED_LIST)
             {
                 // An empty address list leaves the value unchanged rather than failing.
                 if (m_Data.Count >= 1)
@@ -246,7 +246,7 @@ namespace EDIDEmulator
         /// </summary>
         public byte FieldNumberOfShifts;
         public DependentFieldInformation() { FieldIndex = 0; FieldMask = 0; FieldNumberOfShifts = 0; }
-        public DependentFieldInformation(int index, byte mask, byte Shift)
+        public DependentFieldInformation(int index, byte mask, byte Shift = 0)
         {
             FieldIndex = index;
             FieldMask = mask;

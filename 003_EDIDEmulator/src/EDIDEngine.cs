@@ -2064,19 +2064,19 @@ namespace EDIDEmulator
                 // The image size in mm only sets the aspect ratio, for example 800 x 450 for 16:9.
                 switch (videoFormat.CEA_Code.AspectRatio)
                 {
-                    case CommonGlobals.ASPECTRATIO.AR16_9:
+                    case ASPECTRATIO.AR16_9:
                         HImageSize =800;
                         VImageSize = 450;
                         break;
-                    case CommonGlobals.ASPECTRATIO.AR256_135:
+                    case ASPECTRATIO.AR256_135:
                         HImageSize = 800;
                         VImageSize = 422;
                         break;
-                    case CommonGlobals.ASPECTRATIO.AR4_3:
+                    case ASPECTRATIO.AR4_3:
                         HImageSize = 600;
                         VImageSize = 450;
                         break;
-                    case CommonGlobals.ASPECTRATIO.AR64_27:
+                    case ASPECTRATIO.AR64_27:
                         HImageSize = 800;
                         VImageSize = 337;
                         break;

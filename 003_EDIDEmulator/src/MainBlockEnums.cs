@@ -23,6 +23,20 @@ namespace EDIDEmulator
     };
 
     /// <summary>
+    /// Tag byte (byte 0) of an EDID extension block, which selects the parser for that block.
+    /// </summary>
+    public enum BlockTags
+    {
+        EmptyBlock = 0x00,
+        CEA = 0x02,
+        VTB = 0x10,
+        DI = 0x40,
+        LS = 0x50,
+        MR = 0x60,
+        BlockMap = 0xF0
+    }
+
+    /// <summary>
     /// Tells whether a ByteData index refers to the main block or an extension block.
     /// </summary>
     public enum BLOCK_TYPE
