@@ -902,10 +902,12 @@ namespace EDIDEmulator
                     }
                     else
                     {
-                        // With no descriptors yet, the descriptor takes the padding start and its
-                        // bytes are left as inserted.
+                        // With no descriptors yet, the descriptor takes the padding start and is
+                        // marked the same way, so the scan sees it.
                         IndexToStartAdd = m_SubBlockIndices[CEABlockSubFields.Padding].First();
                         BlockByteValues = ModuleHelper.AddBytesIntoArray(18, IndexToStartAdd, BlockStartIndex / 128, BlockByteValues);
+                        BlockByteValues[IndexToStartAdd] = 0x8C;
+                        BlockByteValues[IndexToStartAdd + 1] = 0x0a;
                     }
                 }
                 else
@@ -1278,9 +1280,9 @@ namespace EDIDEmulator
                 {
                     currentValue = (byte)(BlockByteValues[Index] & 0x0f);
                     NewValue = (byte)(Value & 0x0f);
-                    // A current value below 8 always takes this branch. It adds one byte when at
-                    // least one free byte remains.
-                    if (NewValue >= 0x00 && currentValue < 0x8)
+                    // Going from below 8 to 8 or more adds the 3D_Detail byte when at least one
+                    // free byte remains.
+                    if (NewValue >= 0x08 && currentValue < 0x8)
                     {
                         if (freeSpace >= 1)
                         {
@@ -1348,7 +1350,7 @@ namespace EDIDEmulator
                 MessageBox.Show("Total Number of Detailed Timing Descriptor out of range");
                 return;
             }
-            Edid.MainBlockBytes[LastElementEndIndex + 3] = (byte)(Edid.MainBlockBytes[LastElementEndIndex + 2] | totalNumberOfDTDS);
+            Edid.MainBlockBytes[LastElementEndIndex + 3] = (byte)(Edid.MainBlockBytes[LastElementEndIndex + 3] | totalNumberOfDTDS);
             byte shortVideoLen, audioDescLen, speakerBytes, vendorSpecificLen;
             byte.TryParse(CEADetailsCollectionForm.txtBoxShortVideoLen.Text, out shortVideoLen);
             byte.TryParse(CEADetailsCollectionForm.txtBoxAudioDescLen.Text, out audioDescLen);

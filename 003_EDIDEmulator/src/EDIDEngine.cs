@@ -225,6 +225,7 @@ namespace EDIDEmulator
                                         Edid.MainBlockBytes[StartAddress] = blockData[2];
                                         StartAddress++;
                                         Edid.MainBlockBytes[StartAddress] = 0x01;
+                                        validBlockFlag = true;
                                     }
                                     else
                                     {
@@ -250,7 +251,6 @@ namespace EDIDEmulator
                 ModuleHelper.DebugLoggerWrite("Set_HDMI_20_AudioDataBlock :" + ex.ToString());
             }
 
-            // Always false, because validBlockFlag is never set in this method.
             return validBlockFlag;
         }
         
@@ -528,9 +528,7 @@ namespace EDIDEmulator
                                             {
                                                 Edid.MainBlockBytes[++StartAddress] = blockData[j];
                                             }
-                                            // Returns before CalculateCheckSum runs for this
-                                            // block, so the checksum of the edited block is not
-                                            // updated here.
+                                            objEDIDControl.CalculateCheckSum(blocksStartAddress);
                                             return;
                                         }
                                         else
@@ -603,6 +601,7 @@ namespace EDIDEmulator
                 // Calculate CheckSum and Write To EDIDs Memory
                 objEDIDControl.CalculateCheckSum(blocksStartAddress);
             }
+            objEDIDControl.CalculateCheckSum(0);
         }
         /// <summary>
         /// This method writes the HDMI 1.4a deep color VSDB (from spec table 8.22)
@@ -811,6 +810,7 @@ namespace EDIDEmulator
                                         {
                                             Edid.MainBlockBytes[StartAddress++] = blockData[j];
                                         }
+                                        objEDIDControl.CalculateCheckSum(blocksStartAddress);
                                         return;
                                     }
                                     else
@@ -874,9 +874,10 @@ namespace EDIDEmulator
                                     if ((currentHeader == 0x7) && (currentBlockExtTag == 0x5))
                                     {
                                         validBlockFlag = true;
-                                        // Extended tag 0x05 is looked up.
-                                        objEDIDControl.EditBlockBytes(StartAddress - 1, blockData.Count, (i + 1));
-                                        Edid.MainBlockBytes[StartAddress] = (byte)(Edid.MainBlockBytes[StartAddress] & 0xE0 | blockData.Count);
+                                        // Extended tag 0x05 is looked up; the payload is the
+                                        // extended tag plus blockData.
+                                        objEDIDControl.EditBlockBytes(StartAddress - 1, blockData.Count + 1, (i + 1));
+                                        Edid.MainBlockBytes[StartAddress] = (byte)(Edid.MainBlockBytes[StartAddress] & 0xE0 | (blockData.Count + 1));
                                         StartAddress = StartAddress + 2;
                                         // Starts at header + 2, after the extended tag, and writes
                                         // every entry of blockData, including the padded zero.
@@ -884,6 +885,7 @@ namespace EDIDEmulator
                                         {
                                             Edid.MainBlockBytes[StartAddress++] = blockData[j];
                                         }
+                                        objEDIDControl.CalculateCheckSum(blocksStartAddress);
                                         return;
                                     }
                                     else
@@ -952,6 +954,7 @@ namespace EDIDEmulator
                                         {
                                             Edid.MainBlockBytes[StartAddress++] = blockData[j];
                                         }
+                                        objEDIDControl.CalculateCheckSum(blocksStartAddress);
                                         return;
                                     }
                                     else
@@ -1995,9 +1998,9 @@ namespace EDIDEmulator
                 foreach (var item in vicList)
                 {
                     int index = 0;
-                    // Maps a VIC to a table index: VICs below 64 use VIC - 1, and others use VIC -
+                    // Maps a VIC to a table index: VICs up to 64 use VIC - 1, and others use VIC -
                     // 29. For example, VIC 16 gives 15 and VIC 96 gives 67.
-                    if (item < 64)
+                    if (item <= 64)
                     {
                         index = item - 1;
                     }
@@ -2037,7 +2040,7 @@ namespace EDIDEmulator
 
                 videoFormatEngine.SetVideoFormatLists();
                 int VICIndex = 0;
-                if (VICNumber < 64)
+                if (VICNumber <= 64)
                 {
                     VICIndex = VICNumber - 1;
                 }
@@ -2119,12 +2122,12 @@ namespace EDIDEmulator
                 byte VBlank_8_bits = (byte)(VBlank >> 8);
                 byte VActive_VBlank_4_8_bits = (byte)((VActive_8_bits << 4) + VBlank_8_bits);
                 byte HsyncVsyncStuff=0;
-                // Bits 8 and 9 of the sync offsets and pulse widths are packed in order H offset,
-                // H pulse, V offset, V pulse, from bit 7 down to bit 0.
+                // Bits 8 and 9 of the H sync offset and pulse width, then bits 4 and 5 of the V
+                // sync offset and pulse width, are packed from bit 7 down to bit 0.
                 HsyncVsyncStuff |= (byte)(((HSyncOffSet >> 8) & 0x03) << 6);
                 HsyncVsyncStuff |= (byte)(((HSyncPulse >> 8) & 0x03) << 4);
-                HsyncVsyncStuff |= (byte)(((VSyncOffSet >> 8) & 0x03) << 2);
-                HsyncVsyncStuff |= (byte)(((VSyncPulse >> 8) & 0x03));
+                HsyncVsyncStuff |= (byte)(((VSyncOffSet >> 4) & 0x03) << 2);
+                HsyncVsyncStuff |= (byte)(((VSyncPulse >> 4) & 0x03));
                 dTDByteValue.Add((byte)((pixelClock >> 0) & 0xFF));
                 dTDByteValue.Add((byte)((pixelClock >> 8) & 0xFF));
 
@@ -2136,7 +2139,7 @@ namespace EDIDEmulator
                 dTDByteValue.Add((byte)VActive_VBlank_4_8_bits);
                 dTDByteValue.Add((byte)(HSyncOffSet  & 0xFF));
                 dTDByteValue.Add((byte)(HSyncPulse & 0xFF));
-                // The V offset and V pulse only fit in this nibble form when each is below 16.
+                // The low 4 bits of the V offset and V pulse; the V pulse must be below 16.
                 dTDByteValue.Add((byte)(VSyncOffSet<<4 | VSyncPulse));
                 dTDByteValue.Add(HsyncVsyncStuff);
                 dTDByteValue.Add((byte)(HImageSize & 0xFF));
@@ -2258,7 +2261,7 @@ namespace EDIDEmulator
             {
                 if (EdidControl.ConnectStatus == true)
                 {
-                    mSCDCSDataBuffer = ReadSCDCSBlock(0x20, 0x01);
+                    mSCDCSDataBuffer = ReadSCDCSBlock(0x00, 0x100);
                     readData = mSCDCSDataBuffer[53];
                     if (enable)
                     {
@@ -2803,7 +2806,7 @@ namespace EDIDEmulator
             {
                 if (EdidControl.ConnectStatus == true)
                 {
-                    mSCDCSDataBuffer = ReadSCDCSBlock(0x51, 0x100);
+                    mSCDCSDataBuffer = ReadSCDCSBlock(0x00, 0x100);
 
                     if (eDC_Channel == EDC_Channel.Ch0_Ln0)
                     {

@@ -4,19 +4,19 @@ using System.Collections.Generic;
 namespace EDIDEmulator
 {
     /// <summary>
-    /// Layout of the second monitor range description. It is 18 consecutive bytes, at a
-    /// caller-supplied offset or at the default offsets 0x6C to 0x7D.
+    /// Layout of a display descriptor, with the fields of a monitor range description. It is 18
+    /// consecutive bytes, at a caller-supplied offset or at the default offsets 0x6C to 0x7D.
     /// </summary>
-    class SecondMonitorDescription : BaseEdidElement, IEdidElement
+    class DisplayDescriptor : BaseEdidElement, IEdidElement
     {
         /// <summary>
         /// A StartIndex of 0 selects the fixed defaults, so offset 0 cannot be requested
-        /// explicitly.
+        /// explicitly. Ordinal numbers the display descriptors apart in their names.
         /// </summary>
-        public SecondMonitorDescription(int StartIndex = 0)
+        public DisplayDescriptor(int StartIndex, int Ordinal)
         {
-            Name = "Second Monitor Description";
-            m_EDID_Struct = EDID_STRUCTURE.CHECK_SUM;
+            Name = "Display Descriptor #" + Ordinal;
+            m_EDID_Struct = EDID_STRUCTURE.DISPLAY_DISCRIPTOR;
             m_SubElements = new List<IEdidSubElement>();
             // StartIndex advances once per byte, so the order of the Add calls decides each
             // field's offset.

@@ -4,18 +4,19 @@ using System.Collections.Generic;
 namespace EDIDEmulator
 {
     /// <summary>
-    /// Layout of the second detailed timing descriptor. It is 18 consecutive bytes, built either at
-    /// a caller-supplied offset or at fixed default offsets.
+    /// Layout of a detailed timing descriptor. It is 18 consecutive bytes, built either at a
+    /// caller-supplied offset or at fixed default offsets.
     /// </summary>
-    class SecondDetailedTimingDescriptor : BaseEdidElement, IEdidElement
+    class DetailedTimingDescriptor : BaseEdidElement, IEdidElement
     {
         /// <summary>
         /// A StartIndex of 0 selects the fixed offsets 0x48 to 0x59, so a block can never be placed
-        /// at offset 0 through this constructor.
+        /// at offset 0 through this constructor. Ordinal numbers the descriptor in its name, which
+        /// ends in " Detailed Timing Descriptor" as the CEA block's remove code looks for.
         /// </summary>
-        public SecondDetailedTimingDescriptor(int StartIndex = 0)
+        public DetailedTimingDescriptor(int StartIndex, int Ordinal)
         {
-            Name = "Second Detailed Timing Descriptor";
+            Name = "#" + Ordinal + " Detailed Timing Descriptor";
             m_EDID_Struct = EDID_STRUCTURE.DETAILED_TIMING_DESCRIPTOR;
             m_SubElements = new List<IEdidSubElement>();
             // Each ByteData takes the current StartIndex and post-increments it, so sub-element
@@ -29,6 +30,7 @@ namespace EDIDEmulator
                 Blockdata.Add(new ByteData(StartIndex++, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 Blockdata.Add(new ByteData(StartIndex++, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 EDIDSubElement Sub = new EDIDSubElement("Pixel Clock", Blockdata, ValueEditOption.VARIABLE, null);
+                m_SubElements.Add(Sub);
                 Blockdata = new List<ByteData>();
                 Blockdata.Add(new ByteData(StartIndex++, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 Sub = new EDIDSubElement("H Active", Blockdata, ValueEditOption.VARIABLE, null);
@@ -116,6 +118,7 @@ namespace EDIDEmulator
                 Blockdata.Add(new ByteData(0x48, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 Blockdata.Add(new ByteData(0x49, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 EDIDSubElement Sub = new EDIDSubElement("Pixel Clock", Blockdata, ValueEditOption.VARIABLE, null);
+                m_SubElements.Add(Sub);
                 Blockdata = new List<ByteData>();
                 Blockdata.Add(new ByteData(0x4A, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 Sub = new EDIDSubElement("H Active", Blockdata, ValueEditOption.VARIABLE, null);
