@@ -1,8 +1,5 @@
 using System;
-using System.Runtime.CompilerServices;
 using EDIDEmulator;
-
-[assembly: InternalsVisibleTo("EDIDEmulator.Tests")]
 
 namespace EDID_Standalone_App
 {

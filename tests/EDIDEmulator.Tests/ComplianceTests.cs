@@ -126,6 +126,27 @@ namespace EDIDEmulator.Tests
             Assert.Equal(failingStep, first == null ? null : first.TestStepName);
         }
 
+        /// <summary>The API path: InitializeTestEngine (off-line), then the eight HDMI20_Sink_EDID_* calls.</summary>
+        [Fact]
+        public void EngineApiRunsTheEightTests()
+        {
+            EDIDEngine engine = EngineApiTests.NewEngine();
+            Declare("HDMI_20_CDF_SINK_ABOVE_340", "HDMI_20_CDF_SINK_SCDC");
+            Edid.MainBlockBytes = TestEdids.Build(Vdb(16, 97), TestEdids.DefaultDataBlocks[3], HfVsdb(1, 120, 0x80, 0));
+            Assert.True(engine.InitializeTestEngine(true));
+
+            Func<List<TestReturnValue>>[] calls =
+            {
+                engine.HDMI20_Sink_EDID_6G_HF_VSDB_Test, engine.HDMI20_Sink_EDID_HF_VSDB_Requirement_Test,
+                engine.HDMI20_Sink_EDID_Video_Format_Declaration_Test, engine.HDMI20_Sink_EDID_Independent_View_HF_VSDB,
+                engine.HDMI20_Sink_EDID_YCbCr420_Deep_Color_HF_VSDB, engine.HDMI20_Sink_EDID_3D_and_MultiStream_Audio_Data_Block,
+                engine.HDMI20_Sink_EDID_YCbCr420_BT_2020_Data_Block_Test, engine.HDMI20_Sink_EDID_YCbCr420_Data_Block_Test,
+            };
+            string[] results = calls.Select(call => string.Join(",", call().Select(s => s.TestName + ":" + s.Result).Distinct())).ToArray();
+            Assert.Equal(new[] { "HF2-10:PASS", "HF2-53:PASS", "HF2-26:SKIPPED", "HF2-41:SKIPPED", "HF2-35:SKIPPED", "HF2-39:SKIPPED",
+                "HF2-32:SKIPPED", "HF2-31:SKIPPED" }, results);
+        }
+
         /// <summary>
         /// With a board attached, OK copies the CDF boxes into the CDF fields, runs the checked
         /// HDMI 2.0 tests on the EDID read from the board, lists them, and a row click shows its steps.

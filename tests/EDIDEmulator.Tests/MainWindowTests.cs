@@ -41,9 +41,15 @@ namespace EDIDEmulator.Tests
             return (T)parent.Controls.Find(name, true).Single();
         }
 
+        private static ToolStripMenuItem MenuItem(Form window, string name)
+        {
+            return window.MainMenuStrip.Items.Cast<ToolStripMenuItem>()
+                .SelectMany(m => new[] { m }.Concat(m.DropDownItems.OfType<ToolStripMenuItem>())).Single(m => m.Name == name);
+        }
+
         private static void Click(Form window, string menuItem)
         {
-            window.MainMenuStrip.Items.Find(menuItem, true).Single().PerformClick();
+            MenuItem(window, menuItem).PerformClick();
         }
 
         private static string Status(Form window, string label)
@@ -105,10 +111,10 @@ namespace EDIDEmulator.Tests
 
                 USBDeviceList.SimulateRemove();
                 Assert.Equal("Not Connected", Status(window, "lblConnectionStatus"));
-                Assert.False(window.MainMenuStrip.Items["mnuDevice"].Enabled);
+                Assert.False(MenuItem(window, "mnuDevice").Enabled);
                 USBDeviceList.SimulateAttach();
                 Assert.StartsWith("Connected", Status(window, "lblConnectionStatus"));
-                Assert.True(window.MainMenuStrip.Items["mnuDevice"].Enabled);
+                Assert.True(MenuItem(window, "mnuDevice").Enabled);
             }
         }
 
@@ -169,12 +175,13 @@ namespace EDIDEmulator.Tests
 
                 WithDialogs(() => Click(window, "mnuAddCEABlock"), dialog =>
                 {
-                    Find<TextBox>(dialog, "txtBoxRevisionNum").Text = "3";
-                    Find<TextBox>(dialog, "txtBoxByteOffset").Text = "8";
-                    Find<TextBox>(dialog, "txtBoxNumberofDTDs").Text = "0";
-                    Find<CheckBox>(dialog, "ChkBoxShortVideoDesc").Checked = true;
-                    Find<TextBox>(dialog, "txtBoxShortVideoLen").Text = "3";
-                    Find<Button>(dialog, "btnCreateBlock").PerformClick();
+                    CEABlockDetailsCollector details = (CEABlockDetailsCollector)dialog;
+                    details.txtBoxRevisionNum.Text = "3";
+                    details.txtBoxByteOffset.Text = "8";
+                    details.txtBoxNumberofDTDs.Text = "0";
+                    details.ChkBoxShortVideoDesc.Checked = true;
+                    details.txtBoxShortVideoLen.Text = "3";
+                    details.btnCreateBlock.PerformClick();
                 });
                 Assert.Equal(1, Edid.MainBlockBytes[126]);
                 Assert.Equal(new byte[] { 0x02, 0x03, 0x08 }, Edid.MainBlockBytes.Skip(128).Take(3));
@@ -232,11 +239,17 @@ namespace EDIDEmulator.Tests
         [InlineData(false, "Write Failure")]
         public void FirmwareUpdateFlashesTheImageOnlyWithTheBootProgrammer(bool bootProgrammerPresent, string lastStatus)
         {
+            // The placeholder ships beside EDIDEmulator.exe (and the tests); under dotnet test the running
+            // executable is the test host, elsewhere, so the image is put beside it or taken away.
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CyBootProgrammer.img");
             string bootProgrammer = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "CyBootProgrammer.img");
+            Assert.True(File.Exists(shipped));
+            bool placed = bootProgrammerPresent && !File.Exists(bootProgrammer);
+            bool moved = !bootProgrammerPresent && File.Exists(bootProgrammer);
+            if (placed) File.Copy(shipped, bootProgrammer);
+            if (moved) File.Move(bootProgrammer, bootProgrammer + ".away");
             string userImage = Path.GetTempFileName();
             File.WriteAllBytes(userImage, new byte[] { 1, 2, 3 });
-            Assert.True(File.Exists(bootProgrammer));
-            if (!bootProgrammerPresent) File.Move(bootProgrammer, bootProgrammer + ".away");
             try
             {
                 using (EDIDEmulator window = NewWindow())
@@ -252,7 +265,8 @@ namespace EDIDEmulator.Tests
             }
             finally
             {
-                if (!bootProgrammerPresent) File.Move(bootProgrammer + ".away", bootProgrammer);
+                if (placed) File.Delete(bootProgrammer);
+                if (moved) File.Move(bootProgrammer + ".away", bootProgrammer);
                 File.Delete(userImage);
             }
         }
