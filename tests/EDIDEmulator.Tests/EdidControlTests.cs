@@ -95,7 +95,7 @@ namespace EDIDEmulator.Tests
             Assert.Equal(24, board[130]);
             // The first DTD is now 1280x720p: pixel clock 74.25 MHz (01 1D), 1280 active (00).
             Assert.Equal(new byte[] { 0x01, 0x1D, 0x00 }, board.Skip(0x36).Take(3));
-            Assert.True(EngineApiTests.ChecksumOk(board, 0) && EngineApiTests.ChecksumOk(board, 128));
+            Assert.True(TestEdids.SumsToZero(board, 0) && TestEdids.SumsToZero(board, 128));
             Assert.Equal(new byte[] { 4, 16, 97 }, engine.GetSupportedVICs());
         }
 
@@ -115,7 +115,7 @@ namespace EDIDEmulator.Tests
             Call(control, "btnApply_Click", null, EventArgs.Empty);
 
             Assert.Equal(expected, Edid.MainBlockBytes.Skip(address).Take(expected.Length));
-            Assert.True(EngineApiTests.ChecksumOk(Edid.MainBlockBytes, address / 128 * 128));
+            Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, address / 128 * 128));
             Assert.Equal(text, Find<TextBox>(control, "txtFieldValue").Text);
         }
 

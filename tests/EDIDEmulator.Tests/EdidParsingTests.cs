@@ -48,11 +48,6 @@ namespace EDIDEmulator.Tests
             ModuleHelper.CalculateCheckSum(block * 128);
         }
 
-        private static bool SumsToZero(int blockStart)
-        {
-            return Edid.MainBlockBytes.Skip(blockStart).Take(128).Sum(b => b) % 256 == 0;
-        }
-
         private static byte[] Bytes(int start, int count)
         {
             return Edid.MainBlockBytes.Skip(start).Take(count).ToArray();
@@ -132,12 +127,12 @@ namespace EDIDEmulator.Tests
 
             Edit(0, "Supported Color Encoding Formats", 3);
             Assert.Equal(0x1A, Edid.MainBlockBytes[0x18]);
-            Assert.True(SumsToZero(0));
+            Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 0));
 
             Edit(1, "Speaker Allocation", 0x4B);
             Assert.Equal(0x4B, Edid.MainBlockBytes[140]);
             Assert.Equal(0x83, Edid.MainBlockBytes[139]);
-            Assert.True(SumsToZero(128));
+            Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 128));
         }
 
         [Theory]
@@ -158,7 +153,7 @@ namespace EDIDEmulator.Tests
             Assert.Equal(HdmiVideoVsdb.Length - 1 + added, Edid.MainBlockBytes[139] & 0x1F);
             Assert.Equal(offset + added, Edid.MainBlockBytes[130]);
             Assert.Equal(TestEdids.Dtd1080p, Bytes(128 + offset + added, 18));
-            Assert.True(SumsToZero(128));
+            Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 128));
             Parse(Edid.MainBlockBytes);
             if (hdmi3DLength >= 0)
                 Assert.Equal(hdmi3DLength, Field(1, "HDMI_3D_LEN").Data[0].Data);
@@ -215,7 +210,7 @@ namespace EDIDEmulator.Tests
             Assert.Equal(header, Bytes(FirstDtd, header.Length));
             Assert.Equal(original[130] + size, Edid.MainBlockBytes[130]);
             Assert.Equal(TestEdids.Dtd1080p, Bytes(FirstDtd + size, 18));
-            Assert.True(SumsToZero(128));
+            Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 128));
 
             Parse(Edid.MainBlockBytes);
             Assert.Contains(Edid.EDID_ElementStructure[1].SelectMany(e => e.SubElements), f => f.Name == tag && f.Data[0].Address == FirstDtd);
@@ -323,7 +318,7 @@ namespace EDIDEmulator.Tests
             Assert.Equal(new byte[] { 0x03, 0x0C, 0x01, 0x43 }, Bytes(129, 4));
             Assert.Equal(0x23, Edid.MainBlockBytes[136]);
             Assert.Equal(0x01, Edid.MainBlockBytes[140]);
-            Assert.True(SumsToZero(128));
+            Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 128));
             Assert.Equal(2, Edid.EDID_ElementStructure.Count);
             Assert.Equal(new[] { "CEA Extension Header", "CEA Data Block Collection", "#3 Detailed Timing Descriptor", "Padding", "Checksum" }, ElementNames(1));
             Assert.Equal(128, Edid.ListOfBlockInterfaceImplementation[1].BlockStartIndex);

@@ -19,11 +19,6 @@ namespace EDIDEmulator.Tests
             return new EDIDEngine();
         }
 
-        internal static bool ChecksumOk(byte[] edid, int blockStart)
-        {
-            return edid.Skip(blockStart).Take(128).Sum(b => b) % 256 == 0;
-        }
-
         [Fact]
         public void HotPlug_OnOffAndState()
         {
@@ -195,12 +190,12 @@ namespace EDIDEmulator.Tests
             engine.SetColorEncoding(0x01);
             // YCbCr 4:4:4 set and 4:2:2 cleared in the CEA flags byte.
             Assert.Equal(0x60, Edid.MainBlockBytes[131]);
-            Assert.True(ChecksumOk(Edid.MainBlockBytes, 0) && ChecksumOk(Edid.MainBlockBytes, 128));
+            Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 0) && TestEdids.SumsToZero(Edid.MainBlockBytes, 128));
             List<byte> dtd = TestEdids.Dtd1080p.ToList();
             dtd[0] = 0x01;
             engine.SetDetailedTimingDescriptors(dtd, 0x48);
             Assert.Equal(dtd, Edid.MainBlockBytes.Skip(0x48).Take(18));
-            Assert.True(ChecksumOk(Edid.MainBlockBytes, 0));
+            Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 0));
             Assert.Equal(new byte[] { 0x10, 0x11, 0x12 }, engine.Get_420VideoDataBlock());
         }
 

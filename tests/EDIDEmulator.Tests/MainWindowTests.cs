@@ -57,11 +57,6 @@ namespace EDIDEmulator.Tests
             return Find<StatusStrip>(window, "statusMain").Items[label].Text;
         }
 
-        private static bool SumsToZero(int blockStart)
-        {
-            return Edid.MainBlockBytes.Skip(blockStart).Take(128).Sum(b => b) % 256 == 0;
-        }
-
         /// <summary>
         /// Runs action while a timer answers each modal dialog it opens, in order; a dialog beyond
         /// the answers is closed and fails the test.
@@ -166,7 +161,7 @@ namespace EDIDEmulator.Tests
                 Click(window, "mnuNewBaseBlock");
                 Assert.Equal(new byte[] { 0x00, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0xFF, 0x00 }, Edid.MainBlockBytes.Take(8));
                 Assert.All(Edid.MainBlockBytes.Skip(8).Take(119), b => Assert.Equal(0, b));
-                Assert.True(SumsToZero(0));
+                Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 0));
                 Assert.Single(Edid.EDID_ElementStructure);
 
                 // A closed dialog adds no block.
@@ -186,13 +181,13 @@ namespace EDIDEmulator.Tests
                 Assert.Equal(1, Edid.MainBlockBytes[126]);
                 Assert.Equal(new byte[] { 0x02, 0x03, 0x08 }, Edid.MainBlockBytes.Skip(128).Take(3));
                 Assert.Equal(0x43, Edid.MainBlockBytes[132]);
-                Assert.True(SumsToZero(0) && SumsToZero(128));
+                Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 0) && TestEdids.SumsToZero(Edid.MainBlockBytes, 128));
                 Assert.Equal(2, Edid.EDID_ElementStructure.Count);
 
                 Click(window, "mnuRemoveBlock");
                 Assert.Equal(0, Edid.MainBlockBytes[126]);
                 Assert.All(Edid.MainBlockBytes.Skip(128).Take(128), b => Assert.Equal(0, b));
-                Assert.True(SumsToZero(0));
+                Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 0));
                 Assert.Single(Edid.EDID_ElementStructure);
             }
         }

@@ -55,6 +55,14 @@ namespace EDIDEmulator.Tests
             return edid;
         }
 
+        /// <summary>True when the 128 bytes of the block at blockStart sum to zero modulo 256.</summary>
+        public static bool SumsToZero(byte[] edid, int blockStart)
+        {
+            int sum = 0;
+            for (int i = blockStart; i < blockStart + 128; i++) sum += edid[i];
+            return sum % 256 == 0;
+        }
+
         /// <summary>Sets byte 127 of the block at start so that the block sums to zero.</summary>
         public static void SetChecksum(byte[] edid, int start)
         {

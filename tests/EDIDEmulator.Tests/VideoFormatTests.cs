@@ -35,11 +35,6 @@ namespace EDIDEmulator.Tests
             return engine;
         }
 
-        private static int BlockSum(byte[] bytes, int start)
-        {
-            return bytes.Skip(start).Take(128).Sum(b => b) % 256;
-        }
-
         [Theory]
         [InlineData(16, "02 3A 80 18 71 38 2D 40 58 2C 45 00 20 C2 31 00 00 1E")] // 1920x1080p 148.5 MHz
         [InlineData(5, "01 1D 80 18 71 1C 16 20 58 2C 25 00 20 C2 31 00 00 9E")]  // 1920x1080i: 540/22 lines a field, interlace flag
@@ -55,7 +50,7 @@ namespace EDIDEmulator.Tests
 
             byte[] dtd = expected.Split(' ').Select(s => Convert.ToByte(s, 16)).ToArray();
             Assert.Equal(dtd, Edid.MainBlockBytes.Skip(0x36).Take(18).ToArray());
-            Assert.Equal(0, BlockSum(Edid.MainBlockBytes, 0));
+            Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 0));
             Assert.Equal(vic, Edid.MainBlockBytes[133]); // the video data block's first VIC
             int count = 256;
             Assert.True(engine.GetEdidControlRef(false).m_CypressFx3.ReadI2C(EdidControl.EDIDDeviceAddress, 0, ref count, out byte[] board));
@@ -77,7 +72,7 @@ namespace EDIDEmulator.Tests
 
             Assert.Equal(expected14, Edid.MainBlockBytes[Vsdb14MaxTmds]);
             Assert.Equal(expected20, Edid.MainBlockBytes[HfVsdbMaxTmds]);
-            Assert.Equal(0, BlockSum(Edid.MainBlockBytes, 128));
+            Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 128));
         }
     }
 }
