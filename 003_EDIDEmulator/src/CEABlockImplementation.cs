@@ -1312,10 +1312,11 @@ namespace EDIDEmulator
             try
             {
                 CEADetailsCollectionForm = new CEABlockDetailsCollector();
-                // Block creation runs in the button handler while the modal form is open, and the
-                // handler disposes the form.
+                // Block creation runs in the button handler while the modal form is open; the
+                // handler closes the form, and it is disposed once ShowDialog has returned.
                 CEADetailsCollectionForm.btnCreateBlock.Click += new EventHandler(CreateNewCEABlockFromUserData);
                 CEADetailsCollectionForm.ShowDialog();
+                CEADetailsCollectionForm.Dispose();
             }
             catch (Exception ex)
             {
@@ -1440,7 +1441,7 @@ namespace EDIDEmulator
             // The checksum is recalculated after all bytes of the new block are set.
             ModuleHelper.CalculateCheckSum(Edid.LastBlockEndIndex);
             LoadLocalByteArrayIntoMainArray();
-            CEADetailsCollectionForm.Dispose();
+            CEADetailsCollectionForm.Close();
         }
     }
 }

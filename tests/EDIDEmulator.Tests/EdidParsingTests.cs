@@ -301,20 +301,32 @@ namespace EDIDEmulator.Tests
             Parse(TestEdids.Build());
             Assert.Equal(128, Edid.LastBlockEndIndex);
 
+            bool keptOpenForCorrection = false;
             int dialogs = WithDialogs(() => new CEABlockImplementation().CollectedBlockCreationDetails(), dialog =>
             {
-                CEABlockDetailsCollector details = (CEABlockDetailsCollector)dialog;
+                CEABlockDetailsCollector details = dialog as CEABlockDetailsCollector;
+                if (details == null)
+                {
+                    dialog.Close();
+                    return;
+                }
                 details.txtBoxRevisionNum.Text = "3";
                 details.txtBoxByteOffset.Text = "12";
                 details.txtBoxNumberofDTDs.Text = "1";
                 details.ChkBoxShortVideoDesc.Checked = true;
                 details.txtBoxShortVideoLen.Text = "3";
                 details.chkBoxShortAudioDesc.Checked = true;
+                // An audio length that is no multiple of 3 is refused with a message, and the
+                // dialog stays open for the correction.
+                details.txtBoxAudioDescLen.Text = "4";
+                details.btnCreateBlock.PerformClick();
+                keptOpenForCorrection = details.Visible;
                 details.txtBoxAudioDescLen.Text = "3";
                 details.btnCreateBlock.PerformClick();
             });
 
-            Assert.Equal(1, dialogs);
+            Assert.True(keptOpenForCorrection);
+            Assert.Equal(2, dialogs);
             Assert.Equal(new byte[] { 0x03, 0x0C, 0x01, 0x43 }, Bytes(129, 4));
             Assert.Equal(0x23, Edid.MainBlockBytes[136]);
             Assert.Equal(0x01, Edid.MainBlockBytes[140]);

@@ -178,6 +178,8 @@ namespace EDIDEmulator.Tests
                     details.txtBoxShortVideoLen.Text = "3";
                     details.btnCreateBlock.PerformClick();
                 });
+                // The dialog hands the window back its input.
+                Assert.True(window.Enabled);
                 Assert.Equal(1, Edid.MainBlockBytes[126]);
                 Assert.Equal(new byte[] { 0x02, 0x03, 0x08 }, Edid.MainBlockBytes.Skip(128).Take(3));
                 Assert.Equal(0x43, Edid.MainBlockBytes[132]);
