@@ -25,6 +25,17 @@ namespace EDIDEmulator
         {
             m_EDIDControlRef = edidControlRef;
             InitializeComponent();
+            // Mono leaves docked cells out of the scroll area, so each CDF table's scroll height is
+            // set to the sum of its row heights.
+            foreach (TableLayoutPanel cdfTable in new TableLayoutPanel[] { tableLayoutPanel3, tableLayoutPanel2 })
+            {
+                float rowsHeight = 0;
+                foreach (RowStyle row in cdfTable.RowStyles)
+                {
+                    rowsHeight += row.Height;
+                }
+                cdfTable.AutoScrollMinSize = new System.Drawing.Size(0, (int)rowsHeight);
+            }
         }
 
         private void radBtnHDMI14_CheckedChanged(object sender, EventArgs e)

@@ -195,5 +195,28 @@ namespace EDIDEmulator.Tests
                 Assert.StartsWith("Max_TMDS_Character_Rate above 340 MHz: Max_TMDS_Character_Rate = 600 MHz", (string)steps[2].Cells[0].Value);
             }
         }
+
+        /// <summary>
+        /// Each CDF list scrolls far enough to bring its last row into view (under Mono the docked
+        /// cells alone give the tables no scroll range).
+        /// </summary>
+        [Theory]
+        [InlineData("radBtnHDMI20", "tableLayoutPanel3", "chkBox_Sink_one_bit_MS_Audio_Mixed")]
+        [InlineData("radBtnHDMI14", "tableLayoutPanel2", "chkBoxSink_3d_additional")]
+        public void LastCdfRowScrollsIntoView(string version, string table, string lastBox)
+        {
+            using (Form form = new Form())
+            {
+                TestSetupPanel panel = new TestSetupPanel(new EdidControl(null, null));
+                form.Controls.Add(panel);
+                form.Show();
+                Func<string, Control> find = name => panel.Controls.Find(name, true).Single();
+                ((RadioButton)find(version)).Checked = true;
+                ScrollableControl list = (ScrollableControl)find(table);
+                Control box = find(lastBox);
+                list.ScrollControlIntoView(box);
+                Assert.InRange(box.Bottom, box.Height, list.ClientSize.Height);
+            }
+        }
     }
 }
