@@ -3,7 +3,10 @@
 // It is written only from what the EDID emulator application calls. It simulates exactly one
 // attached board per process (static state), however many device lists are built. Setting the
 // environment variable EDID_EMULATOR_NO_BOARD to 1 means no board is attached. Tests can use
-// USBDeviceList.SimulateRemove / SimulateAttach and Board.Reset.
+// USBDeviceList.SimulateRemove / SimulateAttach and Board.Reset, and SimulateAttachOther /
+// SimulateRemoveOther for one other device on the same driver: an FX3 controller in its
+// bootloader (product ID 0x00F3), listed after the board, that answers none of the board's
+// requests.
 
 using System;
 using System.Collections.Generic;
@@ -39,6 +42,9 @@ namespace CyUSB
         /// <summary>Product ID the board reports.</summary>
         internal const ushort ProductId = 0x4720;
 
+        /// <summary>Product ID of the other device: an FX3 controller running its bootloader.</summary>
+        internal const ushort OtherProductId = 0x00F3;
+
         /// <summary>I2C device address of the SCDC registers.</summary>
         internal const ushort ScdcDeviceAddress = 0x04;
 
@@ -55,17 +61,22 @@ namespace CyUSB
         internal static readonly object SyncRoot = new object();
 
         /// <summary>The one device object every list hands out.</summary>
-        internal static readonly CyFX3Device Device = new CyFX3Device();
+        internal static readonly CyFX3Device Device = new CyFX3Device(ProductId);
+
+        /// <summary>The other device, listed after the board while it is attached.</summary>
+        internal static readonly CyFX3Device OtherDevice = new CyFX3Device(OtherProductId);
 
         private static readonly Dictionary<ushort, byte[]> m_memories = new Dictionary<ushort, byte[]>();
         private static readonly List<KeyValuePair<byte, int>> m_commands = new List<KeyValuePair<byte, int>>();
         private static bool? m_attachedOverride;
+        private static bool m_otherAttached;
         private static bool m_hotPlugOn;
         private static bool m_sourceMode;
 
         /// <summary>
         /// Puts the board back to its power-on state: all I2C memories zeroed, no stored
-        /// commands, hot plug off, sink mode, and attachment taken from the environment again.
+        /// commands, hot plug off, sink mode, attachment taken from the environment again and
+        /// the other device not attached.
         /// </summary>
         public static void Reset()
         {
@@ -74,6 +85,7 @@ namespace CyUSB
                 m_memories.Clear();
                 m_commands.Clear();
                 m_attachedOverride = null;
+                m_otherAttached = false;
                 m_hotPlugOn = false;
                 m_sourceMode = false;
             }
@@ -106,6 +118,35 @@ namespace CyUSB
                 bool changed = IsAttached != attached;
                 m_attachedOverride = attached;
                 return changed;
+            }
+        }
+
+        /// <summary>Sets the other device's attachment state; returns true if it changed.</summary>
+        internal static bool SetOtherAttached(bool attached)
+        {
+            lock (SyncRoot)
+            {
+                bool changed = m_otherAttached != attached;
+                m_otherAttached = attached;
+                return changed;
+            }
+        }
+
+        /// <summary>The attached devices in list order: the board, then the other device.</summary>
+        internal static List<USBDevice> AttachedDevices()
+        {
+            lock (SyncRoot)
+            {
+                List<USBDevice> devices = new List<USBDevice>();
+                if (IsAttached)
+                {
+                    devices.Add(Device);
+                }
+                if (m_otherAttached)
+                {
+                    devices.Add(OtherDevice);
+                }
+                return devices;
             }
         }
 
@@ -252,16 +293,29 @@ namespace CyUSB
         /// <summary>Raised when the board is removed.</summary>
         public event EventHandler DeviceRemoved;
 
-        /// <summary>1 while the board is attached, else 0.</summary>
+        /// <summary>The number of attached devices.</summary>
         public int Count
         {
-            get { return Board.IsAttached ? 1 : 0; }
+            get { return Board.AttachedDevices().Count; }
         }
 
         /// <summary>The device at a position, or null outside the list.</summary>
         public USBDevice this[int index]
         {
-            get { return (index == 0 && Board.IsAttached) ? Board.Device : null; }
+            get
+            {
+                List<USBDevice> devices = Board.AttachedDevices();
+                return (index >= 0 && index < devices.Count) ? devices[index] : null;
+            }
+        }
+
+        /// <summary>Stops this list from raising events.</summary>
+        public void Dispose()
+        {
+            lock (m_lists)
+            {
+                m_lists.RemoveAll(r => { USBDeviceList l; return !r.TryGetTarget(out l) || l == this; });
+            }
         }
 
         /// <summary>
@@ -272,14 +326,7 @@ namespace CyUSB
         {
             if (Board.SetAttached(true))
             {
-                foreach (USBDeviceList list in LiveLists())
-                {
-                    EventHandler handler = list.DeviceAttached;
-                    if (handler != null)
-                    {
-                        handler(list, new USBEventArgs(Board.Device));
-                    }
-                }
+                Raise(true, Board.Device);
             }
         }
 
@@ -291,13 +338,36 @@ namespace CyUSB
         {
             if (Board.SetAttached(false))
             {
-                foreach (USBDeviceList list in LiveLists())
+                Raise(false, Board.Device);
+            }
+        }
+
+        /// <summary>Test hook: attaches the other device, raising DeviceAttached as for the board.</summary>
+        public static void SimulateAttachOther()
+        {
+            if (Board.SetOtherAttached(true))
+            {
+                Raise(true, Board.OtherDevice);
+            }
+        }
+
+        /// <summary>Test hook: removes the other device, raising DeviceRemoved as for the board.</summary>
+        public static void SimulateRemoveOther()
+        {
+            if (Board.SetOtherAttached(false))
+            {
+                Raise(false, Board.OtherDevice);
+            }
+        }
+
+        private static void Raise(bool attached, USBDevice device)
+        {
+            foreach (USBDeviceList list in LiveLists())
+            {
+                EventHandler handler = attached ? list.DeviceAttached : list.DeviceRemoved;
+                if (handler != null)
                 {
-                    EventHandler handler = list.DeviceRemoved;
-                    if (handler != null)
-                    {
-                        handler(list, new USBEventArgs(Board.Device));
-                    }
+                    handler(list, new USBEventArgs(device));
                 }
             }
         }
@@ -323,15 +393,18 @@ namespace CyUSB
     /// <summary>A USB device.</summary>
     public class USBDevice
     {
-        /// <summary>Creates the board's device identity.</summary>
-        internal USBDevice()
+        private readonly ushort m_productId;
+
+        /// <summary>Creates a device identity with its product ID.</summary>
+        internal USBDevice(ushort productId)
         {
+            m_productId = productId;
         }
 
         /// <summary>Name shown to the user.</summary>
         public string FriendlyName
         {
-            get { return "FX3 EDID Emulator"; }
+            get { return m_productId == Board.ProductId ? "FX3 EDID Emulator" : "FX3 Bootloader Device"; }
         }
 
         /// <summary>Name of the driver the device is bound to.</summary>
@@ -343,18 +416,20 @@ namespace CyUSB
         /// <summary>USB product ID.</summary>
         public ushort ProductID
         {
-            get { return Board.ProductId; }
+            get { return m_productId; }
         }
     }
 
     /// <summary>A USB device with endpoints.</summary>
     public class CyUSBDevice : USBDevice
     {
-        private readonly CyUSBEndPoint[] m_endPoints = { new CyControlEndPoint() };
+        private readonly CyUSBEndPoint[] m_endPoints;
 
         /// <summary>Creates the device with its control endpoint.</summary>
-        internal CyUSBDevice()
+        internal CyUSBDevice(ushort productId)
+            : base(productId)
         {
+            m_endPoints = new CyUSBEndPoint[] { new CyControlEndPoint(productId == Board.ProductId) };
         }
 
         /// <summary>The endpoints; index 0 is the control endpoint.</summary>
@@ -370,15 +445,16 @@ namespace CyUSB
         }
     }
 
-    /// <summary>The EDID emulator board's USB controller.</summary>
+    /// <summary>An FX3 USB controller: the EDID emulator board's, or the other device's.</summary>
     public class CyFX3Device : CyUSBDevice
     {
-        /// <summary>Creates the board's device.</summary>
-        internal CyFX3Device()
+        /// <summary>Creates a controller with its product ID.</summary>
+        internal CyFX3Device(ushort productId)
+            : base(productId)
         {
         }
 
-        /// <summary>Always true: the board accepts firmware downloads.</summary>
+        /// <summary>Always true: both controllers accept firmware downloads.</summary>
         public bool IsBootLoaderRunning()
         {
             return true;
@@ -386,11 +462,13 @@ namespace CyUSB
 
         /// <summary>
         /// Reads a firmware image. FAILED when the path is null, the file is missing, unreadable
-        /// or empty, or the board is not attached; otherwise SUCCESS.
+        /// or empty, or the device is not attached, and on the other device for any media but RAM
+        /// (its bootloader can't program a flash); otherwise SUCCESS.
         /// </summary>
         public FX3_FWDWNLOAD_ERROR_CODE DownloadFw(string path, FX3_FWDWNLOAD_MEDIA_TYPE media)
         {
-            if (path == null || !Board.IsAttached)
+            if (path == null || !Board.AttachedDevices().Contains(this)
+                || (ProductID != Board.ProductId && media != FX3_FWDWNLOAD_MEDIA_TYPE.RAM))
             {
                 return FX3_FWDWNLOAD_ERROR_CODE.FAILED;
             }
@@ -423,9 +501,12 @@ namespace CyUSB
     /// <summary>The control endpoint that carries the board's vendor requests.</summary>
     public class CyControlEndPoint : CyUSBEndPoint
     {
-        /// <summary>Creates the control endpoint.</summary>
-        internal CyControlEndPoint()
+        private readonly bool m_onBoard;
+
+        /// <summary>Creates the control endpoint, of the board or of the other device.</summary>
+        internal CyControlEndPoint(bool onBoard)
         {
+            m_onBoard = onBoard;
         }
 
         /// <summary>Vendor request code.</summary>
@@ -443,10 +524,15 @@ namespace CyUSB
         /// <summary>
         /// Carries out the current request on the board. len is the count asked for and, on
         /// return, the count moved. False for an unknown request, a direction that does not fit
-        /// the request, or a detached board.
+        /// the request, a detached board, or any request on the other device.
         /// </summary>
         public bool XferData(ref byte[] buf, ref int len)
         {
+            if (!m_onBoard)
+            {
+                len = 0;
+                return false;
+            }
             return Board.Execute(ReqCode, Value, Index, Direction, buf, ref len);
         }
     }
