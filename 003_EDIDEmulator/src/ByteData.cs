@@ -188,20 +188,21 @@ namespace EDIDEmulator
 
             if (Mask != 0xFF)
             {
-                // The value is shifted into field position before the range check. Because newData
-                // is a byte, the result is cut to 8 bits.
-                newData <<= NumberOfShifts;
+                // The value is shifted into field position before the range check, kept whole so
+                // that bits shifted past bit 7 still count.
+                int shiftedData = newData << NumberOfShifts;
 
                 // The limit is 2 to the power of the mask's bit length, minus 1. For example, Mask
                 // 0x30 is "110000", so its length is 6 and the limit is 63.
                 int maxValue = Convert.ToString(Mask, 2).TrimStart('0').Length;
 
                 int tempValue = (int)Math.Pow(2, maxValue) - 1;
-                if (tempValue < newData)
+                if (tempValue < shiftedData)
                 {
                     MessageBox.Show("Invalid Input Maximun Value = " + tempValue.ToString());
                     return false;
                 }
+                newData = (byte)shiftedData;
             }
 
             if (BlockType == BLOCK_TYPE.MainBlock)

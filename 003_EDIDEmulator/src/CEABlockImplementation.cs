@@ -100,7 +100,10 @@ namespace EDIDEmulator
             }
             catch (Exception ex)
             {
-                
+                // The local bytes are taken back from the main array, which the failed add did
+                // not reach.
+                ModuleHelper.DebugLoggerWrite("AddSubFieldsIntoBlock(): " + ex.ToString());
+                LoadMainByteArrayIntoLocalArray();
             }
         }
         /// <summary>
@@ -161,7 +164,8 @@ namespace EDIDEmulator
             }
             catch (Exception ex)
             {
-
+                ModuleHelper.DebugLoggerWrite("RemoveSubFieldsFromBlock(): " + ex.ToString());
+                LoadMainByteArrayIntoLocalArray();
             }
 
         }
@@ -238,7 +242,7 @@ namespace EDIDEmulator
                     StartIndex += dataBlockCollectionEndIndex;
                     int DTDIndex = 0;
                     // For older revisions a descriptor must end strictly before blockEndIndex.
-                    while ((BlockByteValues[StartIndex] != 0 || BlockByteValues[StartIndex + 1] != 0) && StartIndex + 18 < blockEndIndex)
+                    while ((BlockByteValues[StartIndex] != 0 || BlockByteValues[StartIndex + 1] != 0) && StartIndex + 18 <= blockEndIndex)
                     {
                         MainBlock.Add(new DetailedTimingDescriptor(StartIndex, DTDIndex));
                         if (m_SubBlockIndices.ContainsKey(CEABlockSubFields.Detailed_Timing_Descriptor))
@@ -254,12 +258,12 @@ namespace EDIDEmulator
                     }
                     // At most one manufacturer descriptor and then one serial number descriptor
                     // follow. Each is recognised by a nonzero byte 3.
-                    if ((StartIndex + 18 < blockEndIndex) && BlockByteValues[StartIndex + 3] != 0x00)
+                    if ((StartIndex + 18 <= blockEndIndex) && BlockByteValues[StartIndex + 3] != 0x00)
                     {
                         MainBlock.Add(new DescriptorDefinedbyManufacturer(StartIndex));
                         StartIndex += 18;
                     }
-                    if ((StartIndex + 18 < blockEndIndex) && BlockByteValues[StartIndex + 3] != 0x00)
+                    if ((StartIndex + 18 <= blockEndIndex) && BlockByteValues[StartIndex + 3] != 0x00)
                     {
                         MainBlock.Add(new MonitorSerialNumber(StartIndex));
                         StartIndex += 18;
@@ -278,7 +282,7 @@ namespace EDIDEmulator
                 // Moves StartIndex to blockEndIndex whether or not padding was added, so the
                 // checksum element always sits on the block's last byte.
                 StartIndex += blockEndIndex - StartIndex;
-                m_SubBlockIndices.Add(CEABlockSubFields.Checksum, new List<int>(StartIndex));
+                m_SubBlockIndices.Add(CEABlockSubFields.Checksum, new List<int> { StartIndex });
                 MainBlock.Add(new Checksum(StartIndex));
                 // Stores a copy of the element list, so later reassignment of MainBlock does not
                 // change the stored structure.
@@ -696,6 +700,9 @@ namespace EDIDEmulator
                                 // so the HDMI 2.0 block goes after it.
                                 AddCEABlockSubFields(CEABlockSubFields.Vendor_Specific_Data_Block);
                                 IndexToStartAdd += m_HDMI14VSBDLength;
+                                // The padding now starts after the inserted block too.
+                                if (m_HDMI14VSBDLength > 0)
+                                    m_SubBlockIndices[CEABlockSubFields.Padding][0] += m_HDMI14VSBDLength;
                                 m_publicCall = false;
                             }
                             // The first payload bytes of the HDMI 2.0 VSDB.
@@ -758,6 +765,7 @@ namespace EDIDEmulator
                 {
                     newLength = -1;
                 }
+                getLength.Dispose();
                 if (newLength == 0)
                 {
                     newLength = length;
@@ -865,14 +873,16 @@ namespace EDIDEmulator
         {
             try
             {
-                HDMIVersionForVSDBDialogBox getHDMIVersion = new HDMIVersionForVSDBDialogBox();
-                getHDMIVersion.ShowDialog();
-                // Only an exact 2.00 selects the HDMI 2.0 length of 7. Any other choice or failure
-                // gives 8.
-                if (getHDMIVersion.HDMIVersion == 2.00)
-                    return 0x07;
-                else
-                    return 0x08;
+                using (HDMIVersionForVSDBDialogBox getHDMIVersion = new HDMIVersionForVSDBDialogBox())
+                {
+                    getHDMIVersion.ShowDialog();
+                    // Only an exact 2.00 selects the HDMI 2.0 length of 7. Any other choice or
+                    // failure gives 8.
+                    if (getHDMIVersion.HDMIVersion == 2.00)
+                        return 0x07;
+                    else
+                        return 0x08;
+                }
             }
             catch (Exception ex)
             {
@@ -1063,12 +1073,12 @@ namespace EDIDEmulator
 
                     // The insertion offset is taken from the top 3 bits of the edited byte.
                     IndexOffset.Add((byte)((BlockByteValues[Index] & 0xe0) >> 5));
-                    // A 3D multi value of 0x40 puts the second change 4 bytes further on, and 0x20
-                    // puts it 2 bytes further on.
+                    // A 3D multi value of 0x40 puts the change 4 bytes further on, after
+                    // 3D_Structure_ALL and 3D_MASK, and 0x20 puts it 2 bytes further on.
                     if (m_CEADataBlock.m_CEA_3D_MultiPresent == 0x40)
-                        IndexOffset.Add(4);
+                        IndexOffset[0] += 4;
                     else if (m_CEADataBlock.m_CEA_3D_MultiPresent == 0x20)
-                        IndexOffset.Add(2);
+                        IndexOffset[0] += 2;
 
                 }
                 else if (FieldName == CEABlockFieldsWithDependents.Vendor_Specific_Data_Block |
@@ -1081,12 +1091,12 @@ namespace EDIDEmulator
                     byte currentValue = (byte)((BlockByteValues[Index] & mask) >> numberOfShifts);
                     byte NewValue = (byte)((Value & mask) >> numberOfShifts);
                     // Low 5 bits give the current payload length. Growth is inserted at the
-                    // payload end, and shrinking removes from offset 0.
+                    // payload end, and shrinking removes the last bytes of the payload.
                     int length = BlockByteValues[Index] & 0x1f;
                     if (currentValue > NewValue)
                     {
                         ChangeInLength.Add(currentValue - NewValue);
-                        IndexOffset.Add(0);
+                        IndexOffset.Add(length - (currentValue - NewValue));
                     }
                     else
                     {
@@ -1198,6 +1208,7 @@ namespace EDIDEmulator
                             form.ShowDialog();
                             HDMI_3D_length = Convert.ToInt32(form.HDMI_3D_length, 16);
                             HDMI_VIC_length = Convert.ToInt32(form.HDMI_VIC_length, 16);
+                            form.Dispose();
 
                             if (HDMI_3D_length > 4)
                                 condition = true;
@@ -1251,7 +1262,8 @@ namespace EDIDEmulator
                     IndexOffset = 1 + ((BlockByteValues[Index + 1] & 0xe0) >> 5);
                     BlockByteValues[Index] = (byte)((currentValue & 0x60) | NewValue);
                     // Turning 3D multi on with 0x40 adds 4 bytes, and with 0x20 adds 2. Going from
-                    // 0x40 down removes 2 or 4.
+                    // 0x40 down removes 2 or 4; from 0x20, 3D_MASK is added after 3D_Structure_ALL
+                    // or 3D_Structure_ALL is removed.
                     if (currentValue < 0x20 && NewValue >= 0x20)
                     {
                         if (NewValue == 0x40)
@@ -1272,6 +1284,18 @@ namespace EDIDEmulator
                         else if (NewValue == 0x00)
                         {
                             ChangeInLength -= 4;
+                        }
+                    }
+                    else if (currentValue == 0x20 && NewValue != 0x20)
+                    {
+                        if (NewValue == 0x40)
+                        {
+                            IndexOffset += 2;
+                            ChangeInLength += 2;
+                        }
+                        else if (NewValue == 0x00)
+                        {
+                            ChangeInLength -= 2;
                         }
                     }
                   
@@ -1334,6 +1358,8 @@ namespace EDIDEmulator
             // Edid.MainBlockBytes immediately.
             BlockByteValues = Edid.MainBlockBytes;
             int LastElementEndIndex = Edid.LastBlockEndIndex;
+            // Each press starts from a cleared block, so nothing is left of a refused press.
+            Array.Clear(BlockByteValues, LastElementEndIndex, 128);
             byte revisionNumber, byteOffset, totalNumberOfDTDS;
             // Failed parses leave 0, so blank entries count as zero lengths.
             byte.TryParse(CEADetailsCollectionForm.txtBoxNumberofDTDs.Text, out totalNumberOfDTDS);
@@ -1413,7 +1439,7 @@ namespace EDIDEmulator
             }
             // The offset must equal all payloads plus one header per chosen block plus 4. For
             // example, video 3 and audio 3 give 3 + 3 + 2 + 4 = 12. The data block bytes are
-            // already written when this check fails.
+            // already written when this check fails; the next press clears them.
             if (byteOffset != (vendorSpecificLen + speakerBytes + audioDescLen + shortVideoLen + DataIndex + 4))
             {
                 MessageBox.Show("Total Block Length does not match ByteOffset");

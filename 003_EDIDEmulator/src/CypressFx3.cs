@@ -20,8 +20,8 @@ namespace EDIDEmulator {
         public CypressFx3() {
             Connected = false;
             Status = "Not Connected";
-            // Each construction calls Initialize again, which builds a new device list and
-            // subscribes the handlers again.
+            // Each construction calls Initialize again, which replaces the device list and its
+            // handlers.
             Initialize();
         }
 
@@ -29,14 +29,21 @@ namespace EDIDEmulator {
             bool result = true;
             try
             {
+                // The previous list is let go, so its handlers do not fire as well.
+                if (m_USBDevices != null)
+                {
+                    m_USBDevices.DeviceAttached -= usbDevices_DeviceAttached;
+                    m_USBDevices.DeviceRemoved -= usbDevices_DeviceRemoved;
+                    m_USBDevices.Dispose();
+                }
                 // Argument 1 is the CyUSB device mask passed to the list.
                 m_USBDevices = new USBDeviceList(1);
                 m_USBDevices.DeviceAttached += new System.EventHandler(usbDevices_DeviceAttached);
                 m_USBDevices.DeviceRemoved += new System.EventHandler(usbDevices_DeviceRemoved);
 
                 // Stops at the first FX3 device with product ID 0x4720. If nothing matches,
-                // m_CyUSBDevice keeps the last cast result, which may be an FX3 device with
-                // another product ID.
+                // m_CyUSBDevice is left null.
+                m_CyUSBDevice = null;
                 for (int i = 0; i < m_USBDevices.Count; i++)
                 {
                     m_CyUSBDevice = m_USBDevices[i] as CyFX3Device;
@@ -44,6 +51,7 @@ namespace EDIDEmulator {
                     {
                         break;
                     }
+                    m_CyUSBDevice = null;
                 }
 
                 if (m_CyUSBDevice != null)
@@ -66,9 +74,10 @@ namespace EDIDEmulator {
 
             }
             // Catch any possible exceptions here
-            catch
+            catch (Exception ex)
             {
-                return result;
+                ModuleHelper.DebugLoggerWrite("Initialize() :" + ex.ToString());
+                return false;
             }
         }
 
@@ -194,8 +203,8 @@ namespace EDIDEmulator {
         }
 
         /// <summary>
-        /// duration is not used. Same request as SetHPDOn with Index 0; success means first byte
-        /// 0x00. On a failed transfer the zeroed buffer also gives 0x00.
+        /// duration is not used. Same request as SetHPDOn with Index 0; success means the transfer
+        /// went through and the first byte is 0x00.
         /// </summary>
         public bool SetHPDOFF(int duration)
         {
@@ -215,7 +224,7 @@ namespace EDIDEmulator {
                     ep0.Direction = 0x80;
                     status = ep0.XferData(ref data, ref numberOfBytesToRead);
 
-                    if (data[0] == 0x00)
+                    if (status && (data[0] == 0x00))
                     {
                         status = true;
                     }
@@ -452,12 +461,16 @@ namespace EDIDEmulator {
 
         /// <summary>
         /// Assumes e is a USBEventArgs; otherwise the cast gives null and the next line throws.
-        /// There is no catch here.
+        /// There is no catch here. Only the removal of the device in use disconnects.
         /// </summary>
         static void usbDevices_DeviceRemoved(object sender, EventArgs e)
         {
-            m_USBConnectionStatus = EDIDConnectionStatus.Disconnected;
             USBEventArgs usbeventargs = e as USBEventArgs;
+            if (usbeventargs.Device != m_CyUSBDevice)
+            {
+                return;
+            }
+            m_USBConnectionStatus = EDIDConnectionStatus.Disconnected;
 
             Status = usbeventargs.FriendlyName + " Not Connected.";
             // Clearing the endpoint makes every command method return its not-connected result.
@@ -472,14 +485,18 @@ namespace EDIDEmulator {
             // state in place.
             try
             {
-                m_USBConnectionStatus = EDIDConnectionStatus.Connected;
                 USBEventArgs usbeventargs = e as USBEventArgs;
+                // Only an FX3 device with product ID 0x4720 is taken, as in Initialize.
+                CyFX3Device device = usbeventargs.Device as CyFX3Device;
+                if ((device == null) || (device.ProductID != 0x4720))
+                {
+                    return;
+                }
+                m_USBConnectionStatus = EDIDConnectionStatus.Connected;
 
                 Status = usbeventargs.Device.FriendlyName + " connected.";
 
-                // Takes whatever device was attached, without the product ID check done in
-                // Initialize.
-                m_CyUSBDevice = usbeventargs.Device as CyUSBDevice;
+                m_CyUSBDevice = device;
 
                 // A device with no endpoints is recorded but Connected stays unchanged and no
                 // status update is sent.

@@ -234,6 +234,12 @@ namespace EDIDEmulator
         {
             try
             {
+                // Nothing to save until a block is read or loaded; no empty file is written.
+                if (SCDCSDataBuffer == null)
+                {
+                    MessageBox.Show("Read or load a block before saving it", "Save SCDCS Block");
+                    return;
+                }
                 SaveFileDialog saveSCDCSFile = new SaveFileDialog();
                 saveSCDCSFile.AddExtension = true;
                 saveSCDCSFile.Filter = "Binary (*.bin)|*.bin";
@@ -254,7 +260,8 @@ namespace EDIDEmulator
             }
             catch (Exception ex)
             {
-
+                ModuleHelper.DebugLoggerWrite("btnSCDCSSave_Click(): " + ex.ToString());
+                MessageBox.Show("Not able to save the SCDCS block");
             }
         }
 
@@ -294,6 +301,7 @@ namespace EDIDEmulator
                 SCDCSDataBuffer[0xD4].ToString("X") + " " +
                 SCDCSDataBuffer[0xD5].ToString("X") + " " +
                 SCDCSDataBuffer[0xD6].ToString("X") + " " +
+                SCDCSDataBuffer[0xD7].ToString("X") + " " +
                 SCDCSDataBuffer[0xD8].ToString("X") + " " +
                 SCDCSDataBuffer[0xD9].ToString("X") + " " +
                 SCDCSDataBuffer[0xDA].ToString("X") + " " +
@@ -313,12 +321,12 @@ namespace EDIDEmulator
                 // current block stays unchanged.
                 if (File.Exists(openFile.FileName))
                 {
-                    using (BinaryReader reader = new BinaryReader(File.Open(openFile.FileName, FileMode.Open)))
+                    using (BinaryReader reader = new BinaryReader(File.Open(openFile.FileName, FileMode.Open, FileAccess.Read)))
                     {
                         // The buffer is sized to the file, so a file of any length replaces the
                         // block. PopulateGrid reads offsets up to 0xDD and so needs at least 0xDE
                         // bytes. A 0x30-byte file adds six rows before index 0x30 throws into the
-                        // catch below.
+                        // catch below, which says so.
                         SCDCSDataBuffer = new byte[reader.BaseStream.Length];
                         for (int index = 0; index < reader.BaseStream.Length; index++)
                         {
@@ -331,7 +339,8 @@ namespace EDIDEmulator
             }
             catch(Exception ex)
             {
-
+                ModuleHelper.DebugLoggerWrite("btnReadSCDCS_Click(): " + ex.ToString());
+                MessageBox.Show("Not able to load the SCDCS block");
             }
             
         }

@@ -163,10 +163,9 @@ namespace EDIDEmulator
             subElement = new EDIDSubElement("Stereo Viewing Support:", data, ValueEditOption.FIXED_LIST, data2);
             m_SubElements.Add(subElement);
 
-            // The & 0x08 result is either 0 or 0x08, so comparing with 0x01 never matches and the
-            // digital branch is always taken.
-            int fb = (int)(Edid.MainBlockBytes[StartIndex] & 0x08);
-            if (fb == 0x01)
+            // Bit 4 of the flags byte is clear for analog sync and set for digital sync.
+            int fb = (int)(Edid.MainBlockBytes[StartIndex] & 0x10);
+            if (fb == 0x00)
             {
                 data = new List<ByteData>();
                 data.Add(new ByteData(StartIndex, (byte)0x1E, BLOCK_TYPE.ExtensionBlock));

@@ -90,15 +90,15 @@ namespace EDIDEmulator
             f_SubElement = new EDIDSubElement("RESERVED", b_Data, ValueEditOption.VARIABLE, null);
             m_SubElements.Add(f_SubElement);
             b_Data = new List<ByteData>();
-            // Each frequency takes the low nibble of two consecutive bytes. The vertical and
-            // horizontal frequencies together use four bytes.
-            b_Data.Add(new ByteData(StartIndex++, 0x0F, BLOCK_TYPE.ExtensionBlock, 0, 0));
-            b_Data.Add(new ByteData(StartIndex++, 0x0F, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            // Each frequency takes two whole consecutive bytes. The vertical and horizontal
+            // frequencies together use four bytes.
+            b_Data.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            b_Data.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock, 0, 0));
             f_SubElement = new EDIDSubElement("Vertical Frequency", b_Data, ValueEditOption.VARIABLE, null);
             m_SubElements.Add(f_SubElement);
             b_Data = new List<ByteData>();
-            b_Data.Add(new ByteData(StartIndex++, 0x0F, BLOCK_TYPE.ExtensionBlock, 0, 0));
-            b_Data.Add(new ByteData(StartIndex++, 0x0F, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            b_Data.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            b_Data.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock, 0, 0));
             f_SubElement = new EDIDSubElement("Horizontal Frequency", b_Data, ValueEditOption.VARIABLE, null);
             m_SubElements.Add(f_SubElement);
             b_Data = new List<ByteData>();

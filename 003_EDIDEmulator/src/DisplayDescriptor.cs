@@ -68,9 +68,8 @@ namespace EDIDEmulator
                 Blockdata.Add(new ByteData(StartIndex++, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 Sub = new EDIDSubElement("Tag for secondary timing formula", Blockdata, ValueEditOption.VARIABLE, null);
                 m_SubElements.Add(Sub);
-                // These seven bytes are appended to the list already passed to the tag sub-element
-                // rather than to a new list. Both the tag and "Fixed" therefore refer to the same
-                // ByteData list.
+                // The seven remaining bytes are the "Fixed" field, in a list of their own.
+                Blockdata = new List<ByteData>();
                 Blockdata.Add(new ByteData(StartIndex++, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 Blockdata.Add(new ByteData(StartIndex++, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 Blockdata.Add(new ByteData(StartIndex++, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
@@ -128,8 +127,8 @@ namespace EDIDEmulator
                 Blockdata.Add(new ByteData(0x76, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 Sub = new EDIDSubElement("Tag for secondary timing formula", Blockdata, ValueEditOption.VARIABLE, null);
                 m_SubElements.Add(Sub);
-                // This is the same shared-list pattern as the StartIndex branch: the tag
-                // sub-element's list gains these seven bytes as well.
+                // As in the StartIndex branch, the seven remaining bytes get a list of their own.
+                Blockdata = new List<ByteData>();
                 Blockdata.Add(new ByteData(0x77, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 Blockdata.Add(new ByteData(0x78, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));
                 Blockdata.Add(new ByteData(0x79, 255, BLOCK_TYPE.ExtensionBlock, 0x00, 0x00));

@@ -88,10 +88,8 @@ namespace EDIDEmulator
             items = new Dictionary<string, byte>();
             items.Add("View Direction is not specified", (byte)0x00);            
             items.Add("Direct View", (byte)0x01);
-            // The keys 0x10 and 0x11 are written as they stand, with the two-bit field read as a
-            // number from 0 to 3.
-            items.Add("Reflected View", (byte)0x10);
-            items.Add("Direct & Reflected View", (byte)0x11);
+            items.Add("Reflected View", (byte)0x02);
+            items.Add("Direct & Reflected View", (byte)0x03);
 
             subE = new EDIDSubElement("View Direction", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(subE);
@@ -111,8 +109,8 @@ namespace EDIDEmulator
             items = new Dictionary<string, byte>();
             items.Add("Physical Implementation is not specified", (byte)0x00);
             items.Add("Large Image device for group viewing", (byte)0x01);
-            items.Add("Desktop or personal display", (byte)0x10);
-            items.Add("Eyepiece type personal display", (byte)0x11);
+            items.Add("Desktop or personal display", (byte)0x02);
+            items.Add("Eyepiece type personal display", (byte)0x03);
 
             subE = new EDIDSubElement("Physical Implementation", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(subE);

@@ -58,8 +58,9 @@ namespace EDIDEmulator
             m_ElementName = subElement.Name;
             m_ValueEditorType = subElement.Type;
             // The options are copied into a new dictionary, so later changes to the source's
-            // dictionary do not reach this instance. m_Data is not set here.
+            // dictionary do not reach this instance. The address list is copied the same way.
             m_Options = new Dictionary<string, byte>(subElement.Options);
+            m_Data = new List<ByteData>(subElement.Data);
         }
 
         public EDIDSubElement()
@@ -69,6 +70,7 @@ namespace EDIDEmulator
             m_ElementName = "";
             m_ValueEditorType = ValueEditOption.VARIABLE;
             m_Options = new Dictionary<string, byte>();
+            m_Data = new List<ByteData>();
         }
 
         /// <summary>
@@ -448,14 +450,14 @@ namespace EDIDEmulator
             else
             {
                 MessageBox.Show("Can't find the file", "CyBootProgrammer.img");
+                return false;
             }
-            // When neither location has the file, the path passed here is null.
             enmError = Fx3.DownloadFw(strBootProgrammerPath,  FX3_FWDWNLOAD_MEDIA_TYPE.RAM);
             updastat("Programming of Boot Programmer " + Fx3.GetFwErrorString(enmError));
             this.Refresh();
-            // Only FAILED stops the sequence; any other result code moves on to waiting for the
-            // boot programmer device.
-            if (enmError == FX3_FWDWNLOAD_ERROR_CODE.FAILED)
+            // Any result but SUCCESS stops the sequence before waiting for the boot programmer
+            // device.
+            if (enmError != FX3_FWDWNLOAD_ERROR_CODE.SUCCESS)
             {
                 return false;
             }
@@ -479,8 +481,14 @@ namespace EDIDEmulator
         }
         public void BootProgrammerDeviceNotFound()
         {
-            // Unlike BootProgrammerDeviceFound, this does not marshal to the UI thread, even
-            // though it is called from the worker thread.
+            if (InvokeRequired)
+            {
+                // Called from the worker thread, so the call is passed to the UI thread, as in
+                // BootProgrammerDeviceFound.
+                System.Windows.Forms.MethodInvoker inv = delegate { this.BootProgrammerDeviceNotFound(); };
+                Invoke(inv);
+                return;
+            }
             updastat("Cypress Boot Programmer Device NOT Found");
             this.Refresh();
         }
@@ -520,12 +528,18 @@ namespace EDIDEmulator
             {
                 m_strFilename = Openfiledialog.FileName;
             }
+            Openfiledialog.Dispose();
         }
         public bool FlashProgram_Click()
         {
             bool ret = true;
-            // A cancelled dialog leaves m_strFilename empty, and the download is still attempted.
+            // A cancelled dialog leaves m_strFilename empty, and nothing is downloaded.
             FileOpen_Click();
+            if (m_strFilename == "")
+            {
+                updastat("User Cancelled operation");
+                return false;
+            }
             if (PrepareForFirmwareDownload() == true)
             {
                 MyThread obj = new MyThread(this,fx,FX3_FWDWNLOAD_MEDIA_TYPE.SPIFLASH);
@@ -539,8 +553,9 @@ namespace EDIDEmulator
             {
                 MessageBox.Show("Write Failure Please make sure Restart EDID controller and check connections properly");
                 updastat("Write Failure Please make sure Restart EDID controller and check connections properly");
+                ret = false;
             }
- 	    // The result is always true, whether or not the download was started.
+ 	    // The result is true only when the download was started.
  	    return ret;
         }
     }
@@ -579,9 +594,8 @@ namespace EDIDEmulator
                 }
 
                 
-                // Fx3 keeps the last entry that casts to CyFX3Device, whatever its product ID. The
-                // loop exits as soon as any FX3 device is listed, and the found message is shown
-                // for each entry with ID 0x4720.
+                // Fx3 is kept only for the first FX3 device with ID 0x4720, the boot programmer;
+                // until it is listed the loop waits again.
                 for (int y = 0; y < cyFx3List.Count; y++)
                 {
                     Fx3 = cyFx3List[y] as CyFX3Device;
@@ -590,11 +604,12 @@ namespace EDIDEmulator
                         if (Fx3.ProductID == 0x4720)
                     {
                         Fr.BootProgrammerDeviceFound();
+                        break;
                     }
+                    Fx3 = null;
                 }
             } while (Fx3==null);
             
-            // The last cast entry is used, which need not be the 0x4720 device.
             Fr.DownloadUserImg(Fx3, MediaType,Fr); // note you can't reference main threads UI thread components!!!
         }
     }

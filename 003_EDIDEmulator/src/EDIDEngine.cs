@@ -96,6 +96,8 @@ namespace EDIDEmulator
                 EdidControl.m_ReadOnlyControl =IsReadOnlyControl;
                 objEDIDControl = new EdidControl(objEdidEmulator, this);
                 objEdidEmulator = new EDIDEmulator();
+                // The control was built before the emulator, so it is given the emulator now.
+                objEDIDControl.m_EDIDEmulatorRef = objEdidEmulator;
             }
             catch(Exception ex)
             {
@@ -317,7 +319,7 @@ namespace EDIDEmulator
                 if (EdidControl.ConnectStatus == true)
                 {
 
-                    // Max() throws on an empty DelayList; the catch below then swallows it, and
+                    // Max() throws on an empty DelayList; the catch below then logs it, and
                     // nothing is sent.
                     MaxDelay = DelayList.Max();
 
@@ -358,6 +360,7 @@ namespace EDIDEmulator
             }
             catch(Exception ex)
             {
+                ModuleHelper.DebugLoggerWrite("SendSCDCSCommand(): " + ex.ToString());
             }
 
 
@@ -443,14 +446,13 @@ namespace EDIDEmulator
                                     }
 
 
-                                    // If the copy throws, j is not advanced, so the following
-                                    // commands are read from the wrong slot.
-                                    j += dataLength;
                                 }
                                 catch (System.Exception bufferException)
                                 {
                                     ModuleHelper.DebugLoggerWrite("Exception " + bufferException.ToString());
                                 }
+                                // j moves on to the next slot even when the copy throws.
+                                j += dataLength;
                             }
                             else
                                 j += dataLength;
@@ -559,8 +561,8 @@ namespace EDIDEmulator
         public void SetColorEncoding(byte ColorEncodingValue)
         {
             // Byte 0x18 of the base block is the feature-support byte; ColorEncodingValue is
-            // shifted left by 3 to line up with bits 3 and 4.
-            Edid.MainBlockBytes[0x18] = (byte)(Edid.MainBlockBytes[0x18] & (ColorEncodingValue << 3));
+            // shifted left by 3 to line up with bits 3 and 4, which it replaces.
+            Edid.MainBlockBytes[0x18] = (byte)((Edid.MainBlockBytes[0x18] & 0xE7) | ((ColorEncodingValue << 3) & 0x18));
             int startAddress=128;
             int extenBlocks = Edid.MainBlockBytes[EdidControl.NumOfExtenBlock]; //126
             for (int i = 0; i < extenBlocks; i++)
@@ -629,10 +631,9 @@ namespace EDIDEmulator
                             if (revision == 0x03)
                             {
                                 bool validBlockFlag = false;
-                                // Here endAddress is taken after the +4 step, so the walk may run
-                                // 4 bytes further than in the other setters.
-                                StartAddress += 4;
+                                // endAddress is taken before the +4 step, as in the other setters.
                                 int endAddress = StartAddress + shortDescOffset;
+                                StartAddress += 4;
                                 while (StartAddress < endAddress)
                                 {
 
@@ -704,8 +705,8 @@ namespace EDIDEmulator
                             if (revision == 0x03)
                             {
                                 bool validBlockFlag = false;
-                                StartAddress += 4;
                                 int endAddress = StartAddress + shortDescOffset;
+                                StartAddress += 4;
                                 while (StartAddress < endAddress)
                                 {
                                     byte currentHeader = (byte)(Edid.MainBlockBytes[StartAddress] >> 5);
@@ -1884,12 +1885,10 @@ namespace EDIDEmulator
                                             //Bit 7-SCDCPresent
                                             validBlockFlag = true;
                                             //Oui
-                                            StartAddress += 5;
                                             // The HF block's maximum TMDS rate is at header + 5.
-                                            Edid.MainBlockBytes[StartAddress] = MaxTMDValue;
+                                            Edid.MainBlockBytes[StartAddress + 5] = MaxTMDValue;
                                         }
-                                        // The skip is measured from header + 5 after a match, not
-                                        // from the header.
+                                        // The skip is measured from the header.
                                         StartAddress += dataLength;
                                     }
                                     else
@@ -1957,9 +1956,8 @@ namespace EDIDEmulator
                                             //HF-VSDB indicator- Bit 6-dual link, Bit 5-TMDS Rate greater than 165mHz
                                             //n+7 maxTMDS clock rate
                                             validBlockFlag = true;
-                                            StartAddress += 7;
                                             // The 1.4 block's maximum TMDS clock is at header + 7.
-                                            Edid.MainBlockBytes[StartAddress] = MaxTMDValue;
+                                            Edid.MainBlockBytes[StartAddress + 7] = MaxTMDValue;
                                         }
                                         StartAddress += dataLength;
                                     }

@@ -84,7 +84,7 @@ namespace EDIDEmulator
         #region Generate Complete Bytes List
         /// <summary>
         /// Clears all shared state and rebuilds the block list from MainBlockBytes. Any exception
-        /// is swallowed, so a failed parse can leave the lists partly filled.
+        /// is logged, and a failed parse can leave the lists partly filled.
         /// </summary>
         public void GenerateAllBlocks()
         {
@@ -218,7 +218,10 @@ namespace EDIDEmulator
 
                 }
             }
-            catch (Exception) { }
+            catch (Exception e)
+            {
+                ModuleHelper.DebugLoggerWrite("Exception in GenerateAllBlocks " + e.ToString());
+            }
 
 
 
@@ -363,8 +366,8 @@ namespace EDIDEmulator
                         m_CEA_SpeakerAllocationBlockPreFieldLen = CEADBC.m_SpeakerAllocationBytePrevFieldLen;
                         m_CEA_VendorSpecificBlockPreFieldLen = CEADBC.m_VendorSpecificBytePrevFieldLen;
                         m_CEA_HDMI_3D_PreFieldLen = CEADBC.m_HDMI_3D_PrevFieldLen;
-                        // This takes the VIC length, not a previous-field length.
-                        m_CEA_HDMI_VIC_PreFieldLen = CEADBC.m_HDMI_VIC_length;
+                        // The HDMI VICs come right before the 3D fields.
+                        m_CEA_HDMI_VIC_PreFieldLen = CEADBC.m_HDMI_3D_PrevFieldLen - CEADBC.m_HDMI_VIC_length;
                         m_CEA_HDMI_Video_Present = CEADBC.m_HDMI_Video_Present;
                         m_CEA_LatencyPresent = CEADBC.m_LatencyPresent;
                         m_CEA_ILatencyPresent = CEADBC.m_ILatencyPresent;
@@ -696,10 +699,8 @@ namespace EDIDEmulator
                 for (int blockIndex = 0; blockIndex < EDID_ElementStructure.Count; blockIndex++)
                 {
                     Node node1 = new Node("Block #" + blockIndex.ToString());
-                    // Takes the tag from the scratch list, indexed by block number, not from the
-                    // block's own element list. When the scratch list is shorter than the block
-                    // count this throws, and the exception is only logged.
-                    node1.Tag = ListOfEdidElements[blockIndex].TagIndex;
+                    // Takes the tag of the block's own first element.
+                    node1.Tag = EDID_ElementStructure[blockIndex][0].TagIndex;
                     node1.Expanded = true;
 
 

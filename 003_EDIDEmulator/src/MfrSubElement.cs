@@ -47,12 +47,14 @@ namespace EDIDEmulator
 
 
 
-                m_Value += Convert.ToString(((m_Data[0].Data & 0x7C)));
-                byte mfgName1 = (byte)((m_Data[0].Data >> 2));
-                 mfgName1 = (byte)(((mfgName1 << 3)) & m_Data[1].Data);
+                // Three 5-bit letter codes: bits 6-2 of the first byte, bits 1-0 of the first byte
+                // with bits 7-5 of the second, and bits 4-0 of the second.
+                m_Value += Convert.ToString(((m_Data[0].Data & 0x7C) >> 2));
+                byte mfgName1 = (byte)((m_Data[0].Data & 0x03));
+                 mfgName1 = (byte)(((mfgName1 << 3)) | (m_Data[1].Data >> 5));
                 m_Value += Convert.ToString(mfgName1);
 
-                 m_Value += Convert.ToString(((m_Data[0].Data & 0x1F)));
+                 m_Value += Convert.ToString(((m_Data[1].Data & 0x1F)));
             }
 
             return result;

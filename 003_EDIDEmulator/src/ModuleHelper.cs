@@ -254,10 +254,10 @@ namespace EDIDEmulator
                     // NumberOfBytesToAdd data bytes of the block are lost and the checksum at 255
                     // is left alone.
                     MainBlock.RemoveAt(LastBlockByteIndex - 1);
-                    BytesToStore.Add(0);
+                    BytesToStore.Add((ValuesToBeAdded == null) ? (byte)0 : ValuesToBeAdded[i]);
                 }
-                // Zeros are placed after indexToAdd. ValuesToBeAdded is never read, so the caller
-                // has to fill in the new bytes.
+                // The new bytes are placed after indexToAdd: ValuesToBeAdded when given, else
+                // zeros for the caller to fill in.
                 MainBlock.InsertRange(indexToAdd + 1, BytesToStore);
                 ArrayInWhichToAdd = MainBlock.ToArray();
                 return ArrayInWhichToAdd;

@@ -10,6 +10,11 @@ namespace EDIDEmulator
             {
                 components.Dispose();
             }
+            // A disposed control no longer follows the shared engine's connection changes.
+            if (disposing && (EdidControl.m_EdidEngineRef != null))
+            {
+                EdidControl.m_EdidEngineRef.OnConnectionStatusChange -= m_EdidEngineRef_OnConnectionStatusChange;
+            }
             base.Dispose(disposing);
         }
 

@@ -7,10 +7,10 @@ namespace EDIDEmulator
     public partial class Set_Get_VIC_Control : UserControl
     {
         /// <summary>
-        /// These are static, so every instance of this control shares the same two buttons.
+        /// Each instance of this control has its own two buttons.
         /// </summary>
-        static RadioButton btnHotPlugOn;
-        static RadioButton btnHotPlugOff;
+        RadioButton btnHotPlugOn;
+        RadioButton btnHotPlugOff;
         private CypressFx3 m_RefCypress;
         private EdidControl m_EDIDControlRef;
         private bool m_HotPlugSet;

@@ -103,6 +103,7 @@ namespace EDIDEmulator.Tests
         [Theory]
         [InlineData("ID Product Code", "18 86", 0x0A, new byte[] { 0x56, 0x12 })]
         [InlineData("Total Number of native DTDs", "01", 131, new byte[] { 0x71 })]
+        [InlineData("Length of Vendor Specification Byte", "05", 143, new byte[] { 0x65, 0x03, 0x0C, 0x00, 0x10, 0x00, 0x02, 0x3A })]
         public void EditField_WritesItsBitsThroughTheBlockAndSetsChecksum(string field, string text, int address, byte[] expected)
         {
             EDIDEngine engine = EngineApiTests.NewEngine();
@@ -152,6 +153,30 @@ namespace EDIDEmulator.Tests
             Assert.EndsWith(" connected.", status.Text);
             Assert.Equal(EDIDConnectionStatus.Disconnected, seen.First());
             Assert.Equal(EDIDConnectionStatus.Connected, seen.Last());
+        }
+
+        [Fact]
+        public void OtherDeviceOnTheDriver_IsNeverTakenForTheBoard()
+        {
+            EDIDEngine engine = EngineApiTests.NewEngine();
+            try
+            {
+                CyUSB.USBDeviceList.SimulateAttachOther();
+                Assert.True(engine.WriteSCDCSByte(0x30, 0x5A));
+                CyUSB.USBDeviceList.SimulateRemoveOther();
+                Assert.True(EdidControl.ConnectStatus);
+                Assert.Equal(0x5A, engine.ReadSCDCSByte(0x30));
+
+                // Only the other device is listed when the board is looked for.
+                CyUSB.USBDeviceList.SimulateRemove();
+                CyUSB.USBDeviceList.SimulateAttachOther();
+                new CypressFx3();
+                Assert.False(CypressFx3.Connected);
+            }
+            finally
+            {
+                CyUSB.Board.Reset();
+            }
         }
     }
 }

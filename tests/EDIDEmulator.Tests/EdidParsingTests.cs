@@ -99,6 +99,7 @@ namespace EDIDEmulator.Tests
             Assert.Equal("120", Field(0, "Display Transfer Characteristic (Gamma)").Value.Trim());
             Assert.Equal("01", Field(0, "Standard Timing #8 Horizontal Active Pixels").Value.Trim());
             Assert.Equal("58 02", Field(0, "Pixel Clock").Value.Trim());
+            Assert.Equal("32", Field(0, "Tag for secondary timing formula").Value.Trim());
 
             Assert.Equal(new[] { "CEA Extension Header", "CEA Data Block Collection", "#3 Detailed Timing Descriptor", "Padding", "Checksum" }, ElementNames(1));
             Assert.Equal("144", Field(1, "Short Video Descriptor #1").Value.Trim());
@@ -166,6 +167,47 @@ namespace EDIDEmulator.Tests
                 Edit(1, field, 0);
                 Assert.Equal(original, Edid.MainBlockBytes);
             }
+        }
+
+        [Fact]
+        public void ThreeDMultiPresentAndThe3DLengthMoveTheBytesAfterTheVics()
+        {
+            byte[] original = TestEdids.Build(TestEdids.DefaultDataBlocks[0], TestEdids.DefaultDataBlocks[1], HdmiVideoVsdb);
+            int offset = original[130];
+            Parse((byte[])original.Clone());
+            Edit(1, "3D Multi present", 1);
+            Parse(Edid.MainBlockBytes);
+            // 3D_Structure_ALL is there; 3D_MASK is added after it.
+            Edit(1, "3D Multi present", 2);
+            Parse(Edid.MainBlockBytes);
+            Assert.Equal(HdmiVideoVsdb.Length - 1 + 4, Edid.MainBlockBytes[139] & 0x1F);
+            Assert.Equal(5, Field(1, "HDMI_3D_LEN").Data[0].Data);
+
+            Edit(1, "HDMI_3D_LEN", 6);
+            Assert.Equal(HdmiVideoVsdb.Length - 1 + 5, Edid.MainBlockBytes[139] & 0x1F);
+            Assert.Equal(offset + 5, Edid.MainBlockBytes[130]);
+            Assert.Equal(TestEdids.Dtd1080p, Bytes(128 + offset + 5, 18));
+            Parse(Edid.MainBlockBytes);
+            Edit(1, "HDMI_3D_LEN", 5);
+            Parse(Edid.MainBlockBytes);
+            Edit(1, "3D Multi present", 1);
+            Parse(Edid.MainBlockBytes);
+            Edit(1, "3D Multi present", 0);
+            Assert.Equal(original, Edid.MainBlockBytes);
+        }
+
+        [Fact]
+        public void FieldOfABlockWithoutAnEditorRefusesAValueWiderThanItsBits()
+        {
+            byte[] edid = TestEdids.Build();
+            edid[126] = 1;
+            edid[128] = 0x40;
+            edid[131] = 0x40;   // digital interface type 1
+            Parse(edid);
+
+            // The two-bit type field takes 0 to 3; 4 is refused with a message.
+            Assert.Equal(1, WithDialogs(() => Field(1, "Type Definition").Data[0].UpdateMemory(4), dialog => dialog.Close()));
+            Assert.Equal(0x40, Edid.MainBlockBytes[131]);
         }
 
         [Fact]
@@ -377,10 +419,25 @@ namespace EDIDEmulator.Tests
             }
             if (tag == 0x50)
                 edid[133] = 9;   // string table of 9 bytes: size, header, language id and three empty strings
+            if (tag == 0x40)
+            {
+                edid[147] = 0x4C;   // reflected view, eyepiece type display
+                new byte[] { 0x78, 0x00, 0xF4, 0x01 }.CopyTo(edid, 150);   // 120 Hz and 500 kHz
+            }
             Parse(edid);
 
             Assert.Equal(elementCount, Edid.EDID_ElementStructure[1].Count);
             Assert.Contains(element, ElementNames(1));
+            AdvTree tree = new AdvTree();
+            new Edid().PopulateTreeView(tree);
+            Assert.Equal(2, tree.Nodes.Count);
+            if (tag == 0x40)
+            {
+                Assert.Equal("2", Field(1, "View Direction").Value);
+                Assert.Equal("3", Field(1, "Physical Implementation").Value);
+                Assert.Equal("00 120", Field(1, "Vertical Frequency").Value.Trim());
+                Assert.Equal("01 244", Field(1, "Horizontal Frequency").Value.Trim());
+            }
             if (tag == 0x10)
             {
                 Assert.Equal(6, Edid.EDID_ElementStructure[1].First(e => e.Name == element).SubElements.Count);

@@ -27,6 +27,17 @@ namespace EDIDEmulator.Tests
             Assert.True(engine.GetHotPlugValue());
             Assert.True(engine.SetHotPlugOFF());
             Assert.False(engine.GetHotPlugValue());
+
+            // A board that stops answering before its removal is seen fails the command.
+            Environment.SetEnvironmentVariable("EDID_EMULATOR_NO_BOARD", "1");
+            try
+            {
+                Assert.False(engine.SetHotPlugOFF());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("EDID_EMULATOR_NO_BOARD", null);
+            }
         }
 
         [Fact]
@@ -188,6 +199,8 @@ namespace EDIDEmulator.Tests
             EDIDEngine engine = NewEngine();
             Edid.MainBlockBytes = TestEdids.Build(V, new byte[] { 0xE4, 0x0E, 0x10, 0x11, 0x12 }, A);
             engine.SetColorEncoding(0x01);
+            // Bits 4:3 of the feature byte say RGB and YCbCr 4:4:4; the other features stay.
+            Assert.Equal(0x0A, Edid.MainBlockBytes[0x18]);
             // YCbCr 4:4:4 set and 4:2:2 cleared in the CEA flags byte.
             Assert.Equal(0x60, Edid.MainBlockBytes[131]);
             Assert.True(TestEdids.SumsToZero(Edid.MainBlockBytes, 0) && TestEdids.SumsToZero(Edid.MainBlockBytes, 128));
@@ -202,9 +215,8 @@ namespace EDIDEmulator.Tests
         [Fact]
         public void NoBoard_CallsReportNotConnected()
         {
+            // The board found by earlier tests is no longer attached.
             Environment.SetEnvironmentVariable("EDID_EMULATOR_NO_BOARD", "1");
-            // As at process start: CypressFx3 keeps the last device found in a static.
-            CypressFx3.m_CyUSBDevice = null;
             try
             {
                 EDIDEngine engine = NewEngine();

@@ -216,6 +216,11 @@ namespace EDIDEmulator.Tests
                 Click(window, "mnuSCDCRegisters");
                 using (DataEditWindow scdc = Application.OpenForms.OfType<DataEditWindow>().Single())
                 {
+                    // Nothing read or loaded yet: Save says so and asks for no file.
+                    string shown = null;
+                    WithDialogs(() => Find<Button>(scdc, "btnSCDCSSave").PerformClick(), dialog => { shown = dialog.Text; dialog.Close(); });
+                    Assert.Equal("Save SCDCS Block", shown);
+
                     Find<TextBox>(scdc, "writeEepromAddress").Text = "01";
                     Find<TextBox>(scdc, "writeEepromData").Text = "03";
                     Find<Button>(scdc, "button2").PerformClick();
@@ -227,14 +232,20 @@ namespace EDIDEmulator.Tests
                     DataGridViewRow sinkVersion = Find<DataGridView>(scdc, "dgvSCDCSBlockData").Rows[0];
                     Assert.Equal("Sink Version", sinkVersion.Cells[0].Value);
                     Assert.Equal("0x3", sinkVersion.Cells[1].Value);
+
+                    Assert.True(new CypressFx3().WriteI2C(0x04, 0xD3, new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11 }, 11));
+                    Find<Button>(scdc, "btnReadSCDCSBlock").PerformClick();
+                    DataGridViewRow deviceId = Find<DataGridView>(scdc, "dgvSCDCSBlockData").Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells[0].Value == "Device ID");
+                    Assert.Equal("0x1 2 3 4 5 6 7 8 9 A B", deviceId.Cells[1].Value);
                 }
             }
         }
 
         [Theory]
-        [InlineData(true, "Programming of SPI FLASH SUCCESS")]
-        [InlineData(false, "Write Failure")]
-        public void FirmwareUpdateFlashesTheImageOnlyWithTheBootProgrammer(bool bootProgrammerPresent, string lastStatus)
+        [InlineData(true, false, "Programming of SPI FLASH SUCCESS")]
+        [InlineData(true, true, "Programming of SPI FLASH SUCCESS")]   // an FX3 in its bootloader is listed too
+        [InlineData(false, false, "Write Failure")]
+        public void FirmwareUpdateFlashesTheImageOnlyWithTheBootProgrammer(bool bootProgrammerPresent, bool otherDeviceListed, string lastStatus)
         {
             // The placeholder ships beside EDIDEmulator.exe (and the tests); under dotnet test the running
             // executable is the test host, elsewhere, so the image is put beside it or taken away.
@@ -251,6 +262,7 @@ namespace EDIDEmulator.Tests
             {
                 using (EDIDEmulator window = NewWindow())
                 {
+                    if (otherDeviceListed) USBDeviceList.SimulateAttachOther();
                     // Without the boot programmer: "Can't find the file", then "Write Failure".
                     WithDialogs(() => Click(window, "mnuFirmwareUpdate"),
                         bootProgrammerPresent ? new[] { FileName(userImage) } : new[] { FileName(userImage), Close, Close });
