@@ -9,12 +9,12 @@ namespace EDID_API_Test
     /// </summary>
     public class SampleCode
     {
-        private EDIDEmulator.EDIDEngine _Edid = null;
+        private EDIDEmulator.EDIDEngine m_EdidEngine = null;
 
         public SampleCode()
         {
             // The engine is created once here and reused for every call in the walkthrough.
-            this._Edid = new EDIDEmulator.EDIDEngine(false);            
+            this.m_EdidEngine = new EDIDEmulator.EDIDEngine(false);            
         }
         /// <summary>
         /// Steps run in a fixed order: FRL_start is cleared before patterns are requested, and set
@@ -25,7 +25,7 @@ namespace EDID_API_Test
             bool ret = false;
 
             //Initialize the test engine
-            ret = this._Edid.InitializeTestEngine(false);
+            ret = this.m_EdidEngine.InitializeTestEngine(false);
             // Each write is followed by a half-second pause before the next step.
             Thread.Sleep(500);
             // A failed initialization prints nothing, yet the walkthrough still goes on to the
@@ -36,7 +36,7 @@ namespace EDID_API_Test
             }
 
             //Call Connect Status to check already connected or not
-            if (this._Edid.ConnectStatus() == true)
+            if (this.m_EdidEngine.ConnectStatus() == true)
             {
                 Console.WriteLine("Connected");
                 Console.WriteLine("Press any key for next command");
@@ -53,7 +53,7 @@ namespace EDID_API_Test
             }
 
             //Set source to testing mode
-            this._Edid.SetToSourceTestingMode();
+            this.m_EdidEngine.SetToSourceTestingMode();
             Thread.Sleep(500);
             Console.WriteLine("Source Testing Mode - Deviceis in Sink mode");
             Console.WriteLine("..........");
@@ -61,7 +61,7 @@ namespace EDID_API_Test
             Console.ReadLine();
 
             //Set the sink version
-            ret = this._Edid.Set_SinkVersion();
+            ret = this.m_EdidEngine.Set_SinkVersion();
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -70,8 +70,8 @@ namespace EDID_API_Test
                 Console.ReadLine();
             }
 
-            //0x35[7]  FLT_no_timeout flag
-            ret = this._Edid.Set_FLT_No_Timeout(true);
+            //0x35[5]  FLT_no_timeout flag
+            ret = this.m_EdidEngine.Set_FLT_No_Timeout(true);
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -80,11 +80,11 @@ namespace EDID_API_Test
                 Console.ReadLine();
             }
             // Read-backs print even when the write failed, so a mismatch shows there.
-            Console.WriteLine("Get FLT No Timeout " + this._Edid.Get_FLT_No_Timeout());
+            Console.WriteLine("Get FLT No Timeout " + this.m_EdidEngine.Get_FLT_No_Timeout());
 
 
             //0x40[6]  FLT_ready flag
-            ret = this._Edid.Set_FLT_Ready(true);
+            ret = this.m_EdidEngine.Set_FLT_Ready(true);
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -92,11 +92,11 @@ namespace EDID_API_Test
                 Console.WriteLine("Press any key for next command");
                 Console.ReadLine();
             }
-            Console.WriteLine("Get FLT Ready " + this._Edid.Get_FLT_Ready());
+            Console.WriteLine("Get FLT Ready " + this.m_EdidEngine.Get_FLT_Ready());
 
             //Step(1)
             //On the sink mode, set default value of FRL_start = 0
-            ret = this._Edid.Set_FRL_Start(false);            
+            ret = this.m_EdidEngine.Set_FRL_Start(false);            
             // Training starts from FRL_start = 0 so the later set to 1 marks the end of training.
             Thread.Sleep(500);
             if (ret == true)
@@ -105,12 +105,12 @@ namespace EDID_API_Test
                 Console.WriteLine("Press any key for next command");
                 Console.ReadLine();
             }
-            Console.WriteLine("Get FRL Start " + this._Edid.Get_FRL_Start());
+            Console.WriteLine("Get FRL Start " + this.m_EdidEngine.Get_FRL_Start());
 
             //Step(2)
-            //0x42[3:0] Ln1_Ln0_LTP_req 
-            //0x43[3:0] Ln3_Ln2_LTP_req            
-            ret = this._Edid.Set_Ln1_Ln0_LTP_req(EDIDEmulator.LinkTrainingPattern.LTP5, EDIDEmulator.LinkTrainingPattern.LTP6);
+            //0x41[7:0] Ln1_Ln0_LTP_req 
+            //0x42[7:0] Ln3_Ln2_LTP_req            
+            ret = this.m_EdidEngine.Set_Ln1_Ln0_LTP_req(EDIDEmulator.LinkTrainingPattern.LTP5, EDIDEmulator.LinkTrainingPattern.LTP6);
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -119,10 +119,10 @@ namespace EDID_API_Test
                 Console.WriteLine("Press any key for next command");
                 Console.ReadLine();
             }
-            Console.WriteLine("Get Ln0 LTP req " + this._Edid.Get_Ln0_LTP_req());
-            Console.WriteLine("Get Ln1 LTP req " + this._Edid.Get_Ln1_LTP_req());
+            Console.WriteLine("Get Ln0 LTP req " + this.m_EdidEngine.Get_Ln0_LTP_req());
+            Console.WriteLine("Get Ln1 LTP req " + this.m_EdidEngine.Get_Ln1_LTP_req());
 
-            ret = this._Edid.Set_Ln3_Ln2_LTP_req(EDIDEmulator.LinkTrainingPattern.LTP7, EDIDEmulator.LinkTrainingPattern.LTP8);
+            ret = this.m_EdidEngine.Set_Ln3_Ln2_LTP_req(EDIDEmulator.LinkTrainingPattern.LTP7, EDIDEmulator.LinkTrainingPattern.LTP8);
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -131,13 +131,13 @@ namespace EDID_API_Test
                 Console.WriteLine("Press any key for next command");
                 Console.ReadLine();
             }
-            Console.WriteLine("Get Ln2 LTP req " + this._Edid.Get_Ln2_LTP_req());
-            Console.WriteLine("Get Ln3 LTP req " + this._Edid.Get_Ln3_LTP_req());
+            Console.WriteLine("Get Ln2 LTP req " + this.m_EdidEngine.Get_Ln2_LTP_req());
+            Console.WriteLine("Get Ln3 LTP req " + this.m_EdidEngine.Get_Ln3_LTP_req());
 
             //0x10[5]  FLT_update
             //Step(3)
             //Sink set FLT_update = 1
-            ret = this._Edid.Set_FLT_Update(true);            
+            ret = this.m_EdidEngine.Set_FLT_Update(true);            
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -145,13 +145,13 @@ namespace EDID_API_Test
                 Console.WriteLine("Press any key for next command");
                 Console.ReadLine();
             }
-            Console.WriteLine("Get FLT Update " + this._Edid.Get_FLT_Update());
+            Console.WriteLine("Get FLT Update " + this.m_EdidEngine.Get_FLT_Update());
 
             //Step(4)
             //Initialize the ltp = 0 on 0x42, 0x43
-            //0x42[3:0] Ln1_Ln0_LTP_req 
-            //0x43[3:0] Ln3_Ln2_LTP_req            
-            ret = this._Edid.Set_Ln1_Ln0_LTP_req(EDIDEmulator.LinkTrainingPattern.NoLTP, EDIDEmulator.LinkTrainingPattern.NoLTP);
+            //0x41[7:0] Ln1_Ln0_LTP_req 
+            //0x42[7:0] Ln3_Ln2_LTP_req            
+            ret = this.m_EdidEngine.Set_Ln1_Ln0_LTP_req(EDIDEmulator.LinkTrainingPattern.NoLTP, EDIDEmulator.LinkTrainingPattern.NoLTP);
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -160,10 +160,10 @@ namespace EDID_API_Test
                 Console.WriteLine("Press any key for next command");
                 Console.ReadLine();
             }
-            Console.WriteLine("Get Ln0 LTP req " + this._Edid.Get_Ln0_LTP_req());
-            Console.WriteLine("Get Ln1 LTP req " + this._Edid.Get_Ln1_LTP_req());
+            Console.WriteLine("Get Ln0 LTP req " + this.m_EdidEngine.Get_Ln0_LTP_req());
+            Console.WriteLine("Get Ln1 LTP req " + this.m_EdidEngine.Get_Ln1_LTP_req());
 
-            ret = this._Edid.Set_Ln3_Ln2_LTP_req(EDIDEmulator.LinkTrainingPattern.NoLTP, EDIDEmulator.LinkTrainingPattern.NoLTP);
+            ret = this.m_EdidEngine.Set_Ln3_Ln2_LTP_req(EDIDEmulator.LinkTrainingPattern.NoLTP, EDIDEmulator.LinkTrainingPattern.NoLTP);
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -172,12 +172,12 @@ namespace EDID_API_Test
                 Console.WriteLine("Press any key for next command");
                 Console.ReadLine();
             }
-            Console.WriteLine("Get Ln2 LTP req " + this._Edid.Get_Ln2_LTP_req());
-            Console.WriteLine("Get Ln3 LTP req " + this._Edid.Get_Ln3_LTP_req());
+            Console.WriteLine("Get Ln2 LTP req " + this.m_EdidEngine.Get_Ln2_LTP_req());
+            Console.WriteLine("Get Ln3 LTP req " + this.m_EdidEngine.Get_Ln3_LTP_req());
 
             //0x10[5]  FLT_update
             //Sink set FLT_update = 0
-            ret = this._Edid.Set_FLT_Update(false);            
+            ret = this.m_EdidEngine.Set_FLT_Update(false);            
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -185,10 +185,10 @@ namespace EDID_API_Test
                 Console.WriteLine("Press any key for next command");
                 Console.ReadLine();
             }
-            Console.WriteLine("Get FLT Update" + this._Edid.Get_FLT_Update());
+            Console.WriteLine("Get FLT Update" + this.m_EdidEngine.Get_FLT_Update());
                      
             //0x10[4]  FRL_start                        
-            ret = this._Edid.Set_FRL_Start(true);
+            ret = this.m_EdidEngine.Set_FRL_Start(true);
             Thread.Sleep(500);
             if (ret == true)
             {
@@ -196,7 +196,7 @@ namespace EDID_API_Test
                 Console.WriteLine("Press any key for next command");
                 Console.ReadLine();
             }
-            Console.WriteLine("Get FRL Start" + this._Edid.Get_FRL_Start());
+            Console.WriteLine("Get FRL Start" + this.m_EdidEngine.Get_FRL_Start());
 
             Console.WriteLine("FLR Mode Started");
             // Holds the console open until Enter so the final read-back stays visible.
