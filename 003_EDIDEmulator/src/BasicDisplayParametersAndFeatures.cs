@@ -25,8 +25,8 @@ namespace EDIDEmulator
             List<ByteData> bytes = new List<ByteData>();
             bytes.Add(new ByteData(StartIndex, 0x80, BLOCK_TYPE.MainBlock));
             Dictionary<string, byte> items = new Dictionary<string, byte>();
-            items.Add("Analog", (byte)0x00);
-            items.Add("Digital", (byte)0x01);
+            items.Add("Analog", 0x00);
+            items.Add("Digital", 0x01);
             EDIDSubElement SubElement = new EDIDSubElement("Video Input Definition", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(SubElement);
 
@@ -35,26 +35,26 @@ namespace EDIDEmulator
                 bytes = new List<ByteData>();
                 bytes.Add(new ByteData(StartIndex, 0x70, BLOCK_TYPE.MainBlock));
                 items = new Dictionary<string, byte>();
-                items.Add("Color Bit Depth is undefined", (byte)0x00);
-                items.Add("6 Bits per Primary Color", (byte)0x01);
-                items.Add("8 Bits per Primary Color", (byte)0x02);
-                items.Add("10 Bits per Primary Color", (byte)0x03);
-                items.Add("12 Bits per Primary Color", (byte)0x04);
-                items.Add("14 Bits per Primary Color", (byte)0x05);
-                items.Add("16 Bits per Primary Color", (byte)0x06);
-                items.Add("Reserved", (byte)0x07);
+                items.Add("Color Bit Depth is undefined", 0x00);
+                items.Add("6 Bits per Primary Color", 0x01);
+                items.Add("8 Bits per Primary Color", 0x02);
+                items.Add("10 Bits per Primary Color", 0x03);
+                items.Add("12 Bits per Primary Color", 0x04);
+                items.Add("14 Bits per Primary Color", 0x05);
+                items.Add("16 Bits per Primary Color", 0x06);
+                items.Add("Reserved", 0x07);
                 SubElement = new EDIDSubElement("Color Bit Depth", bytes, ValueEditOption.FIXED_LIST, items);
                 m_SubElements.Add(SubElement);
 
                 bytes = new List<ByteData>();
                 bytes.Add(new ByteData(StartIndex++, 0x0F, BLOCK_TYPE.MainBlock));
                 items = new Dictionary<string, byte>();
-                items.Add("Digital Interface is not defined", (byte)0x00);
-                items.Add("DVI", (byte)0x01);
-                items.Add("HDMI-a", (byte)0x02);
-                items.Add("HDMI-b", (byte)0x03);
-                items.Add("MDDI", (byte)0x04);
-                items.Add("DisplayPort", (byte)0x05);
+                items.Add("Digital Interface is not defined", 0x00);
+                items.Add("DVI", 0x01);
+                items.Add("HDMI-a", 0x02);
+                items.Add("HDMI-b", 0x03);
+                items.Add("MDDI", 0x04);
+                items.Add("DisplayPort", 0x05);
                 SubElement = new EDIDSubElement("Digital Video Interface Standard", bytes, ValueEditOption.FIXED_LIST, items);
                 m_SubElements.Add(SubElement);
             }
@@ -63,10 +63,10 @@ namespace EDIDEmulator
                 bytes = new List<ByteData>();
                 bytes.Add(new ByteData(StartIndex, 0x60, BLOCK_TYPE.MainBlock));
                 items = new Dictionary<string, byte>();
-                items.Add("0.700 : 0.300 : 1.000 V p-p", (byte)0x00);
-                items.Add("0.714 : 0.286 : 1.000 V p-p", (byte)0x01);
-                items.Add("1.000 : 0.400 : 1.400 V p-p", (byte)0x02);
-                items.Add("0.700 : 0.000 : 0.700 V p-p", (byte)0x03);
+                items.Add("0.700 : 0.300 : 1.000 V p-p", 0x00);
+                items.Add("0.714 : 0.286 : 1.000 V p-p", 0x01);
+                items.Add("1.000 : 0.400 : 1.400 V p-p", 0x02);
+                items.Add("0.700 : 0.000 : 0.700 V p-p", 0x03);
                 SubElement = new EDIDSubElement("Signal Level Standard", bytes, ValueEditOption.FIXED_LIST, items);
                 m_SubElements.Add(SubElement);
 
@@ -134,18 +134,18 @@ namespace EDIDEmulator
             items = new Dictionary<string, byte>();
             if (Digital)
             {
-                items.Add("RGB 4:4:4", (byte)0x00);
-                items.Add("RGB 4:4:4 & YCrCb 4:4:4", (byte)0x01);
-                items.Add("RGB 4:4:4 & YCrCb 4:2:2", (byte)0x02);
-                items.Add("RGB 4:4:4 & YCrCb 4:4:4 & YCrCb 4:2:2", (byte)0x03);
+                items.Add("RGB 4:4:4", 0x00);
+                items.Add("RGB 4:4:4 & YCrCb 4:4:4", 0x01);
+                items.Add("RGB 4:4:4 & YCrCb 4:2:2", 0x02);
+                items.Add("RGB 4:4:4 & YCrCb 4:4:4 & YCrCb 4:2:2", 0x03);
                 SubElement = new EDIDSubElement("Supported Color Encoding Formats", bytes, ValueEditOption.FIXED_LIST, items);
             }
             else
             {
-                items.Add("Monochrome or Grayscale Display", (byte)0x00);
-                items.Add("RGB Color Display", (byte)0x01);
-                items.Add("Non-RGB Color Display", (byte)0x02);
-                items.Add("Display Color Type is Undefined", (byte)0x03);
+                items.Add("Monochrome or Grayscale Display", 0x00);
+                items.Add("RGB Color Display", 0x01);
+                items.Add("Non-RGB Color Display", 0x02);
+                items.Add("Display Color Type is Undefined", 0x03);
                 SubElement = new EDIDSubElement("Display Color Type", bytes, ValueEditOption.FIXED_LIST, items);
             }
             m_SubElements.Add(SubElement);

@@ -77,22 +77,22 @@ namespace EDIDEmulator
             {
                 // Bits 7 to 4 share one byte, so StartIndex is not advanced here; each flag is a
                 // separate sub-element told apart only by its mask.
-                bytes.Add(new ByteData(StartIndex, (byte)(1 << 7), BLOCK_TYPE.ExtensionBlock));
+                bytes.Add(new ByteData(StartIndex, (1 << 7), BLOCK_TYPE.ExtensionBlock));
                 SubElement = new EDIDSubElement("Underscan", bytes);
                 m_SubElements.Add(SubElement);
 
                 bytes = new List<ByteData>();
-                bytes.Add(new ByteData(StartIndex, (byte)(1 << 6), BLOCK_TYPE.ExtensionBlock));
+                bytes.Add(new ByteData(StartIndex, (1 << 6), BLOCK_TYPE.ExtensionBlock));
                 SubElement = new EDIDSubElement("Audio Device Support", bytes);
                 m_SubElements.Add(SubElement);
 
                 bytes = new List<ByteData>();
-                bytes.Add(new ByteData(StartIndex, (byte)(1 << 5), BLOCK_TYPE.ExtensionBlock));
+                bytes.Add(new ByteData(StartIndex, (1 << 5), BLOCK_TYPE.ExtensionBlock));
                 SubElement = new EDIDSubElement("YCbCr 4:4:4 Support", bytes);
                 m_SubElements.Add(SubElement);
 
                 bytes = new List<ByteData>();
-                bytes.Add(new ByteData(StartIndex, (byte)(1 << 4), BLOCK_TYPE.ExtensionBlock));
+                bytes.Add(new ByteData(StartIndex, (1 << 4), BLOCK_TYPE.ExtensionBlock));
                 SubElement = new EDIDSubElement("YCbCr 4:2:2 Support", bytes);
                 m_SubElements.Add(SubElement);
 

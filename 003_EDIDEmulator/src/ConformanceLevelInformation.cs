@@ -18,9 +18,9 @@ namespace EDIDEmulator
             List<ByteData> bytes = new List<ByteData>();
             bytes.Add(new ByteData(StartIndex, 0xFF, BLOCK_TYPE.ExtensionBlock));
             Dictionary<string, byte> items = new Dictionary<string, byte>();
-            items.Add("Level 0: Basic", (byte)0x00);
-            items.Add("Level 1: Multiple-Basic", (byte)0x01);
-            items.Add("Level 2: Extended", (byte)0x02);
+            items.Add("Level 0: Basic", 0x00);
+            items.Add("Level 1: Multiple-Basic", 0x01);
+            items.Add("Level 2: Extended", 0x02);
             EDIDSubElement subE = new EDIDSubElement("Conformance Level", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(subE);
         }

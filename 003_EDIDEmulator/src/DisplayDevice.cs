@@ -21,11 +21,11 @@ namespace EDIDEmulator
             // each; the remaining fields share one byte.
             bytes.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
             Dictionary<string, byte> items = new Dictionary<string, byte>();
-            items.Add("Sub-Pixel Layout is not defined", (byte)0x00);
-            items.Add("RGB", (byte)0x01);
-            items.Add("BGR", (byte)0x02);
-            items.Add("Quad Pixel(G at bottom left & top right)", (byte)0x03);
-            items.Add("Quad Pixel(G at bottom right & top left)", (byte)0x04);
+            items.Add("Sub-Pixel Layout is not defined", 0x00);
+            items.Add("RGB", 0x01);
+            items.Add("BGR", 0x02);
+            items.Add("Quad Pixel(G at bottom left & top right)", 0x03);
+            items.Add("Quad Pixel(G at bottom right & top left)", 0x04);
 
             EDIDSubElement subE = new EDIDSubElement("Sub-Pixel Layout", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(subE);
@@ -33,11 +33,11 @@ namespace EDIDEmulator
             bytes = new List<ByteData>();
             bytes.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
             items = new Dictionary<string, byte>();
-            items.Add("Sub-pixel Configuration is not defined", (byte)0x00);
-            items.Add("Delta", (byte)0x01);
-            items.Add("Stripe", (byte)0x02);
-            items.Add("Stripe Offset", (byte)0x03);
-            items.Add("Quad Pixel", (byte)0x04);
+            items.Add("Sub-pixel Configuration is not defined", 0x00);
+            items.Add("Delta", 0x01);
+            items.Add("Stripe", 0x02);
+            items.Add("Stripe Offset", 0x03);
+            items.Add("Quad Pixel", 0x04);
 
             subE = new EDIDSubElement("Sub-Pixel Configuration", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(subE);
@@ -47,12 +47,12 @@ namespace EDIDEmulator
             bytes = new List<ByteData>();
             bytes.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
             items = new Dictionary<string, byte>();
-            items.Add("Sub-pixel Shape is not defined", (byte)0x00);
-            items.Add("round", (byte)0x01);
-            items.Add("square", (byte)0x02);
-            items.Add("rectangular", (byte)0x03);
-            items.Add("oval", (byte)0x04);
-            items.Add("elliptical", (byte)0x05);
+            items.Add("Sub-pixel Shape is not defined", 0x00);
+            items.Add("round", 0x01);
+            items.Add("square", 0x02);
+            items.Add("rectangular", 0x03);
+            items.Add("oval", 0x04);
+            items.Add("elliptical", 0x05);
 
             subE = new EDIDSubElement("Sub-Pixel Shape", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(subE);
@@ -75,8 +75,8 @@ namespace EDIDEmulator
             // all eight bits once.
             bytes.Add(new ByteData(StartIndex, 0x80, BLOCK_TYPE.ExtensionBlock));
             items = new Dictionary<string, byte>();
-            items.Add("Display Device does not have a Fixed Pixel Format", (byte)0x00);
-            items.Add("Display Device has a Fixed Pixel Format", (byte)0x01);
+            items.Add("Display Device does not have a Fixed Pixel Format", 0x00);
+            items.Add("Display Device has a Fixed Pixel Format", 0x01);
 
             subE = new EDIDSubElement("Fixed Pixel Format", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(subE);
@@ -86,10 +86,10 @@ namespace EDIDEmulator
             // the whole field reads 0 to 3.
             bytes.Add(new ByteData(StartIndex, 0x60, BLOCK_TYPE.ExtensionBlock));
             items = new Dictionary<string, byte>();
-            items.Add("View Direction is not specified", (byte)0x00);            
-            items.Add("Direct View", (byte)0x01);
-            items.Add("Reflected View", (byte)0x02);
-            items.Add("Direct & Reflected View", (byte)0x03);
+            items.Add("View Direction is not specified", 0x00);            
+            items.Add("Direct View", 0x01);
+            items.Add("Reflected View", 0x02);
+            items.Add("Direct & Reflected View", 0x03);
 
             subE = new EDIDSubElement("View Direction", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(subE);
@@ -97,8 +97,8 @@ namespace EDIDEmulator
             bytes = new List<ByteData>();
             bytes.Add(new ByteData(StartIndex, 0x10, BLOCK_TYPE.ExtensionBlock));
             items = new Dictionary<string, byte>();
-            items.Add("Display Device uses non-transparent background", (byte)0x00);
-            items.Add("Display Device uses transparent background ", (byte)0x01);
+            items.Add("Display Device uses non-transparent background", 0x00);
+            items.Add("Display Device uses transparent background ", 0x01);
 
             subE = new EDIDSubElement("Display Background", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(subE);
@@ -107,10 +107,10 @@ namespace EDIDEmulator
             // Two bits again, so values shifted into this mask range 0 to 3.
             bytes.Add(new ByteData(StartIndex, 0x0C, BLOCK_TYPE.ExtensionBlock));
             items = new Dictionary<string, byte>();
-            items.Add("Physical Implementation is not specified", (byte)0x00);
-            items.Add("Large Image device for group viewing", (byte)0x01);
-            items.Add("Desktop or personal display", (byte)0x02);
-            items.Add("Eyepiece type personal display", (byte)0x03);
+            items.Add("Physical Implementation is not specified", 0x00);
+            items.Add("Large Image device for group viewing", 0x01);
+            items.Add("Desktop or personal display", 0x02);
+            items.Add("Eyepiece type personal display", 0x03);
 
             subE = new EDIDSubElement("Physical Implementation", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(subE);
@@ -118,8 +118,8 @@ namespace EDIDEmulator
             bytes = new List<ByteData>();
             bytes.Add(new ByteData(StartIndex, 0x02, BLOCK_TYPE.ExtensionBlock));
             items = new Dictionary<string, byte>();
-            items.Add(" Monitor/display does not support DDC/CI", (byte)0x00);
-            items.Add(" Monitor/display does support DDC/CI", (byte)0x01);
+            items.Add(" Monitor/display does not support DDC/CI", 0x00);
+            items.Add(" Monitor/display does support DDC/CI", 0x01);
 
             subE = new EDIDSubElement("DDC/CI", bytes, ValueEditOption.FIXED_LIST, items);
             m_SubElements.Add(subE);

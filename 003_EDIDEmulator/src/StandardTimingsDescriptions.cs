@@ -22,23 +22,23 @@ namespace EDIDEmulator
             for (int i = 1; i <= Count; i++)
             {
                 List<ByteData> data = new List<ByteData>();
-                data.Add(new ByteData(StartIndex++, (byte)0xFF, BLOCK_TYPE.ExtensionBlock));
+                data.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
                 EDIDSubElement subElement = new EDIDSubElement("Standard Timing #" + i + " Horizontal Active Pixels", data, ValueEditOption.VARIABLE);
                 m_SubElements.Add(subElement);
 
                 // The aspect ratio and the refresh rate share the second byte, told apart by mask.
                 data = new List<ByteData>();
-                data.Add(new ByteData(StartIndex, (byte)0xC0, BLOCK_TYPE.ExtensionBlock));
+                data.Add(new ByteData(StartIndex, 0xC0, BLOCK_TYPE.ExtensionBlock));
                 Dictionary<string, byte> ratios = new Dictionary<string, byte>();
-                ratios.Add("16 : 10", (byte)(0x00));
-                ratios.Add("4 : 3", (byte)(0x01));
-                ratios.Add("5 : 4", (byte)(0x02));
-                ratios.Add("16 : 9", (byte)(0x03));
+                ratios.Add("16 : 10", 0x00);
+                ratios.Add("4 : 3", 0x01);
+                ratios.Add("5 : 4", 0x02);
+                ratios.Add("16 : 9", 0x03);
                 subElement = new EDIDSubElement("Standard Timing #" + i + " Image Aspect Ratio", data, ValueEditOption.FIXED_LIST, ratios);
                 m_SubElements.Add(subElement);
 
                 data = new List<ByteData>();
-                data.Add(new ByteData(StartIndex++, (byte)0x3F, BLOCK_TYPE.ExtensionBlock));
+                data.Add(new ByteData(StartIndex++, 0x3F, BLOCK_TYPE.ExtensionBlock));
                 subElement = new EDIDSubElement("Standard Timing #" + i + " Refresh Rate", data, ValueEditOption.VARIABLE);
                 m_SubElements.Add(subElement);
             }

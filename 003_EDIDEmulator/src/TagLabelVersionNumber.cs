@@ -15,12 +15,12 @@ namespace EDIDEmulator
             this.m_SubElements = new List<IEdidSubElement>();
 
             List<ByteData> data = new List<ByteData>();
-            data.Add(new ByteData(StartIndex++, (byte)0xFF, BLOCK_TYPE.ExtensionBlock));
+            data.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
             EDIDSubElement subElement = new EDIDSubElement("VTB-EXT Tag Label", data, ValueEditOption.VARIABLE);
             m_SubElements.Add(subElement);
 
             data = new List<ByteData>();
-            data.Add(new ByteData(StartIndex++, (byte)0xFF, BLOCK_TYPE.ExtensionBlock));
+            data.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
             subElement = new EDIDSubElement("VTB-EXT Data Structure Version Number", data, ValueEditOption.VARIABLE);
             m_SubElements.Add(subElement);
         }

@@ -14,7 +14,7 @@ namespace EDIDEmulator
             this.m_SubElements = new List<IEdidSubElement>();
 
             List<ByteData> data = new List<ByteData>();
-            data.Add(new ByteData(StartIndex, (byte)0xFF, BLOCK_TYPE.ExtensionBlock));
+            data.Add(new ByteData(StartIndex, 0xFF, BLOCK_TYPE.ExtensionBlock));
             EDIDSubElement subElement = new EDIDSubElement("CHECKSUM", data, ValueEditOption.VARIABLE);
             m_SubElements.Add(subElement);
         }

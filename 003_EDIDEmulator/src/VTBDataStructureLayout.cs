@@ -19,19 +19,19 @@ namespace EDIDEmulator
             // StartIndex+1 and StartIndex+2.
             NumDTB = Edid.MainBlockBytes[StartIndex];
             List<ByteData> data = new List<ByteData>();
-            data.Add(new ByteData(StartIndex++, (byte)0xFF, BLOCK_TYPE.ExtensionBlock));
+            data.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
             EDIDSubElement subElement = new EDIDSubElement("Number of Detailed Timing Blocks", data, ValueEditOption.VARIABLE);
             m_SubElements.Add(subElement);
 
             NumCVT = Edid.MainBlockBytes[StartIndex];
             data = new List<ByteData>();
-            data.Add(new ByteData(StartIndex++, (byte)0xFF, BLOCK_TYPE.ExtensionBlock));
+            data.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
             subElement = new EDIDSubElement("Number CVT Descriptions", data, ValueEditOption.VARIABLE);
             m_SubElements.Add(subElement);
 
             NumST = Edid.MainBlockBytes[StartIndex];
             data = new List<ByteData>();
-            data.Add(new ByteData(StartIndex, (byte)0xFF, BLOCK_TYPE.ExtensionBlock));
+            data.Add(new ByteData(StartIndex, 0xFF, BLOCK_TYPE.ExtensionBlock));
             subElement = new EDIDSubElement("Number of ST Descriptions", data, ValueEditOption.VARIABLE);
             m_SubElements.Add(subElement);
         }

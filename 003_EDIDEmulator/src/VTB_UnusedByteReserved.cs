@@ -18,7 +18,7 @@ namespace EDIDEmulator
             List<ByteData> data = new List<ByteData>();
             for (int i = 0; i < RESBlockCount; i++)
             {
-                data.Add(new ByteData(StartIndex++, (byte)0xFF, BLOCK_TYPE.ExtensionBlock));
+                data.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
             }
             EDIDSubElement subElement = new EDIDSubElement("RESERVED", data, ValueEditOption.VARIABLE);
             m_SubElements.Add(subElement);
