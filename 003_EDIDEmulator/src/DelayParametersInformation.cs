@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace EDIDEmulator
 {
     /// <summary>
-    /// Lays out 21 consecutive one-byte delay fields from StartIndex, so the entry order has to
+    /// Lays out 22 consecutive one-byte delay fields from StartIndex, so the entry order has to
     /// follow the byte order of the block.
     /// </summary>
     class DelayParametersInformation : BaseEdidElement, IEdidElement

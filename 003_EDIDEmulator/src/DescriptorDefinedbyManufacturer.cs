@@ -16,50 +16,50 @@ namespace EDIDEmulator {
             m_EDID_Struct = EDID_STRUCTURE.CHECK_SUM;
 
             m_SubElements = new List<IEdidSubElement>();
-            List<ByteData> subElement;
-            EDIDSubElement subElementObj;
+            List<ByteData> bytes;
+            EDIDSubElement subElement;
 
-            subElement = new List<ByteData> {
+            bytes = new List<ByteData> {
                 new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock)
             };
 
-            subElementObj = new EDIDSubElement("Flag", subElement);
-            m_SubElements.Add(subElementObj);
+            subElement = new EDIDSubElement("Flag", bytes);
+            m_SubElements.Add(subElement);
 
-            subElement = new List<ByteData> {
+            bytes = new List<ByteData> {
                 new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock)
             };
-            subElementObj = new EDIDSubElement("Flag", subElement);
-            m_SubElements.Add(subElementObj);
+            subElement = new EDIDSubElement("Flag", bytes);
+            m_SubElements.Add(subElement);
 
-            subElement = new List<ByteData> {
+            bytes = new List<ByteData> {
                 new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock)
             };
 
-            subElementObj = new EDIDSubElement("RESERVED", subElement);
-            m_SubElements.Add(subElementObj);
+            subElement = new EDIDSubElement("RESERVED", bytes);
+            m_SubElements.Add(subElement);
 
-            subElement = new List<ByteData> {
+            bytes = new List<ByteData> {
                 new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock)
             };
-            subElementObj = new EDIDSubElement("Data Type 01-0F", subElement);
-            m_SubElements.Add(subElementObj);
+            subElement = new EDIDSubElement("Data Type 01-0F", bytes);
+            m_SubElements.Add(subElement);
 
-            subElement = new List<ByteData> {
+            bytes = new List<ByteData> {
                 new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock)
             };
-            subElementObj = new EDIDSubElement("Flag", subElement);
-            m_SubElements.Add(subElementObj);
+            subElement = new EDIDSubElement("Flag", bytes);
+            m_SubElements.Add(subElement);
 
-            subElement = new List<ByteData>();
+            bytes = new List<ByteData>();
             // 13 data bytes plus the five header bytes make 18, so the next element starts at
             // StartIndex + 18.
             for(int count = 0;count < 13;count ++)
             {
-                 subElement.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
+                 bytes.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
             }
-            subElementObj = new EDIDSubElement("Descriptor Defined by Manufacturer", subElement);
-            m_SubElements.Add(subElementObj);
+            subElement = new EDIDSubElement("Descriptor Defined by Manufacturer", bytes);
+            m_SubElements.Add(subElement);
         }
     }
 }

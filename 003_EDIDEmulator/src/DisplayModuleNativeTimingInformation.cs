@@ -3,7 +3,7 @@ using System.Collections.Generic;
 namespace EDIDEmulator
 {
     /// <summary>
-    /// Seven bytes from StartIndex: two 16-bit counts, then the maximum and minimum vertical
+    /// Six bytes from StartIndex: two 16-bit counts, then the maximum and minimum vertical
     /// frequency, one byte each.
     /// </summary>
     class DisplayModuleNativeTimingInformation : BaseEdidElement, IEdidElement

@@ -3,7 +3,7 @@ namespace EDIDEmulator
     using System.Collections.Generic;
 
     /// <summary>
-    /// Covers three bytes; the green field straddles the first two.
+    /// Covers two bytes; the green field straddles them.
     /// </summary>
     internal class GammaTableInformation : BaseEdidElement, IEdidElement
     {
@@ -16,26 +16,26 @@ namespace EDIDEmulator
             Name = "Gamma Table Information";
             m_EDID_Struct = EDID_STRUCTURE.DPVL_GAMMA_TABLE_INFORMATION_23_25;
             m_SubElements = new List<IEdidSubElement>();
-            List<ByteData> m_ByteData = new List<ByteData>();
-            m_ByteData.Add(new ByteData(StartIndex, 0x80, BLOCK_TYPE.ExtensionBlock, 0, 0));
-            EDIDSubElement m_EDIDSubElement = new EDIDSubElement("RESERVED", m_ByteData, ValueEditOption.VARIABLE);
-            m_SubElements.Add(m_EDIDSubElement);
-            m_ByteData = new List<ByteData>();
-            m_ByteData.Add(new ByteData(StartIndex, 0x7c, BLOCK_TYPE.ExtensionBlock, 0, 0));
-            m_EDIDSubElement = new EDIDSubElement("Maximum Number of Output Red Bits", m_ByteData, ValueEditOption.VARIABLE);
-            m_SubElements.Add(m_EDIDSubElement);
-            m_ByteData = new List<ByteData>();
+            List<ByteData> bytes = new List<ByteData>();
+            bytes.Add(new ByteData(StartIndex, 0x80, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            EDIDSubElement subElement = new EDIDSubElement("RESERVED", bytes, ValueEditOption.VARIABLE);
+            m_SubElements.Add(subElement);
+            bytes = new List<ByteData>();
+            bytes.Add(new ByteData(StartIndex, 0x7c, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            subElement = new EDIDSubElement("Maximum Number of Output Red Bits", bytes, ValueEditOption.VARIABLE);
+            m_SubElements.Add(subElement);
+            bytes = new List<ByteData>();
             // Green takes the low two bits of the first byte and bits 4 to 6 of the next; the
             // increment falls between the two entries so each mask is applied to its own byte.
-            m_ByteData.Add(new ByteData(StartIndex++, 0x03, BLOCK_TYPE.ExtensionBlock, 0, 0));
-            m_ByteData.Add(new ByteData(StartIndex, 0x70, BLOCK_TYPE.ExtensionBlock, 0, 0));
-            m_EDIDSubElement = new EDIDSubElement("Maximum Number of Output Green Bits", m_ByteData, ValueEditOption.VARIABLE);
-            m_SubElements.Add(m_EDIDSubElement);
-            m_ByteData = new List<ByteData>();
+            bytes.Add(new ByteData(StartIndex++, 0x03, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            bytes.Add(new ByteData(StartIndex, 0x70, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            subElement = new EDIDSubElement("Maximum Number of Output Green Bits", bytes, ValueEditOption.VARIABLE);
+            m_SubElements.Add(subElement);
+            bytes = new List<ByteData>();
             // The second byte has 0x70 and 0x1f, leaving bit 7 unmapped.
-            m_ByteData.Add(new ByteData(StartIndex, 0x1f, BLOCK_TYPE.ExtensionBlock, 0, 0));
-            m_EDIDSubElement = new EDIDSubElement("Maximum Number of Output Blue Bits", m_ByteData, ValueEditOption.VARIABLE);
-            m_SubElements.Add(m_EDIDSubElement);
+            bytes.Add(new ByteData(StartIndex, 0x1f, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            subElement = new EDIDSubElement("Maximum Number of Output Blue Bits", bytes, ValueEditOption.VARIABLE);
+            m_SubElements.Add(subElement);
         }
     }
 }

@@ -16,26 +16,26 @@ namespace EDIDEmulator
             Name = "Level 2 Supported Extended Packets Information";
             m_EDID_Struct = EDID_STRUCTURE.DPVL_LEVEL_2_SUPPORTED_EXTENDED_PACKETS_INFORMATION_17_1B;
             m_SubElements = new List<IEdidSubElement>();
-            List<ByteData> m_ByteData = new List<ByteData>();
-            m_ByteData.Add(new ByteData(StartIndex++, 0xff, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            List<ByteData> bytes = new List<ByteData>();
+            bytes.Add(new ByteData(StartIndex++, 0xff, BLOCK_TYPE.ExtensionBlock, 0, 0));
             // The first three bytes share one display name, so the name cannot tell them apart;
             // their position in m_SubElements does.
-            EDIDSubElement m_EDIDSubElement = new EDIDSubElement("Extended Packets Supported(RESERVED)", m_ByteData, ValueEditOption.VARIABLE);
-            m_SubElements.Add(m_EDIDSubElement);
-            m_ByteData = new List<ByteData>();
-            m_ByteData.Add(new ByteData(StartIndex++, 0xff, BLOCK_TYPE.ExtensionBlock, 0, 0));
-            m_EDIDSubElement = new EDIDSubElement("Extended Packets Supported(RESERVED)", m_ByteData, ValueEditOption.VARIABLE);
-            m_SubElements.Add(m_EDIDSubElement);
-            m_ByteData = new List<ByteData>();
-            m_ByteData.Add(new ByteData(StartIndex++, 0xff, BLOCK_TYPE.ExtensionBlock, 0, 0));
-            m_EDIDSubElement = new EDIDSubElement("Extended Packets Supported(RESERVED)", m_ByteData, ValueEditOption.VARIABLE);
-            m_SubElements.Add(m_EDIDSubElement);
-            m_ByteData = new List<ByteData>();
+            EDIDSubElement subElement = new EDIDSubElement("Extended Packets Supported(RESERVED)", bytes, ValueEditOption.VARIABLE);
+            m_SubElements.Add(subElement);
+            bytes = new List<ByteData>();
+            bytes.Add(new ByteData(StartIndex++, 0xff, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            subElement = new EDIDSubElement("Extended Packets Supported(RESERVED)", bytes, ValueEditOption.VARIABLE);
+            m_SubElements.Add(subElement);
+            bytes = new List<ByteData>();
+            bytes.Add(new ByteData(StartIndex++, 0xff, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            subElement = new EDIDSubElement("Extended Packets Supported(RESERVED)", bytes, ValueEditOption.VARIABLE);
+            m_SubElements.Add(subElement);
+            bytes = new List<ByteData>();
             // No increment on the last byte, so StartIndex is left pointing at the block's final
             // byte.
-            m_ByteData.Add(new ByteData(StartIndex, 0xff, BLOCK_TYPE.ExtensionBlock, 0, 0));
-            m_EDIDSubElement = new EDIDSubElement("Extended Packets Supported", m_ByteData, ValueEditOption.VARIABLE);
-            m_SubElements.Add(m_EDIDSubElement);
+            bytes.Add(new ByteData(StartIndex, 0xff, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            subElement = new EDIDSubElement("Extended Packets Supported", bytes, ValueEditOption.VARIABLE);
+            m_SubElements.Add(subElement);
         }
     }
 }

@@ -16,10 +16,10 @@ namespace EDIDEmulator
             Name = "Miscellaneous Capabilities Information";
             m_EDID_Struct = EDID_STRUCTURE.DPVL_MISCELLANEOUS_CAPABILITIES_INFORMATION_25_26;
             m_SubElements = new List<IEdidSubElement>();
-            List<ByteData> m_ByteData = new List<ByteData>();
-            m_ByteData.Add(new ByteData(StartIndex, 0xff, BLOCK_TYPE.ExtensionBlock, 0, 0));
-            EDIDSubElement m_EDIDSubElement = new EDIDSubElement("Miscellaneous Capability Information", m_ByteData, ValueEditOption.VARIABLE);
-            m_SubElements.Add(m_EDIDSubElement);
+            List<ByteData> bytes = new List<ByteData>();
+            bytes.Add(new ByteData(StartIndex, 0xff, BLOCK_TYPE.ExtensionBlock, 0, 0));
+            EDIDSubElement subElement = new EDIDSubElement("Miscellaneous Capability Information", bytes, ValueEditOption.VARIABLE);
+            m_SubElements.Add(subElement);
         }
     }
 }

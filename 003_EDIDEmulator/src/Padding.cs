@@ -19,8 +19,8 @@ namespace EDIDEmulator
             {
                 ByteList.Add(new ByteData(StartIndex++, 255, BLOCK_TYPE.ExtensionBlock));
             }
-            EDIDSubElement SubElementChecksum = new EDIDSubElement("Padding", ByteList, ValueEditOption.VARIABLE);
-            m_SubElements.Add(SubElementChecksum);
+            EDIDSubElement subElement = new EDIDSubElement("Padding", ByteList, ValueEditOption.VARIABLE);
+            m_SubElements.Add(subElement);
         }
     }
 }

@@ -11,13 +11,13 @@ namespace EDIDEmulator {
             Name = "Reserved";
             m_EDID_Struct = EDID_STRUCTURE.VTB_UNUSED_BYTE_RESERVED;
             m_SubElements = new List<IEdidSubElement>();
-            List<ByteData> subElement = new List<ByteData>();
+            List<ByteData> bytes = new List<ByteData>();
             for (int count = 0; count < RESBlockCount; count ++)
             {
-                subElement.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
+                bytes.Add(new ByteData(StartIndex++, 0xFF, BLOCK_TYPE.ExtensionBlock));
             }
-            EDIDSubElement subElementObj = new EDIDSubElement("RESERVED", subElement);
-            m_SubElements.Add(subElementObj);
+            EDIDSubElement subElement = new EDIDSubElement("RESERVED", bytes);
+            m_SubElements.Add(subElement);
 
         }
     }

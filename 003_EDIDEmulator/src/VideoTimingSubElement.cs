@@ -18,7 +18,6 @@ namespace EDIDEmulator
         {
             try
             {
-                // update CEA block
                 m_Value = data;
                 return true;
             }
