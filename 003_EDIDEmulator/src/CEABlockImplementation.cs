@@ -35,7 +35,7 @@ namespace EDIDEmulator
         /// HDMI 2.0 VSDB needs. While set, the HDMI version dialog is skipped and the inserted
         /// length is recorded.
         /// </summary>
-        private bool m_publicCall;
+        private bool m_AddingRequiredHDMI14VSDB;
         /// <summary>
         /// Total size, header included, of the VSDB inserted by that inner call. The outer call
         /// adds it so the HDMI 2.0 block is placed after the new block.
@@ -68,8 +68,7 @@ namespace EDIDEmulator
         /// <returns></returns>
         public bool ValidateBlockStructure()
         {
-            bool valid = true;
-            return valid;
+            return true;
         }
         /// <summary>
         /// This function is used to add new subfields to the CEA extension block
@@ -114,7 +113,6 @@ namespace EDIDEmulator
         public void RemoveSubFieldsFromBlock(string sSubBlockToBeRemoved, int IndexOfSubBlock = -1)
         {
             CEABlockSubFields subBlockToRemove = ConvertStringToEnum_CEABlockSubFields(sSubBlockToBeRemoved);
-            byte tagCode = (byte)subBlockToRemove;
             int RemoveIndex = 0;
             int numberOfBytesToRemove = 0;
             try
@@ -388,7 +386,7 @@ namespace EDIDEmulator
                 ValuesOfNewByteFiledsAdded.Clear();
                 int ChangeInLengthValue = 0;
                 bool SubtractFromCurrentValue = false;
-                int tempHolder = 0;
+                int totalLengthChange = 0;
 
                 CEABlockFieldsWithDependents FieldNameToEnum = ConvertStringToEnum_CEABlockFieldsWithDependents(FieldName);
                 if (FieldNameToEnum == CEABlockFieldsWithDependents.CEABlock_HDMI_3D_Multi_Present |
@@ -445,29 +443,29 @@ namespace EDIDEmulator
                     if (Value > BlockByteValues[Index])
                     {
                         List<int> ListOfIndices;
-                        List<int> ListOfValuesToBeRemoved = new List<int>();
-                        ListOfValuesToBeRemoved = GetChangeInLengthValueForTextBoxField(Index, Value, mask, numberOfShifts, FieldNameToEnum, out ListOfIndices);
+                        List<int> ListOfLengthChanges = new List<int>();
+                        ListOfLengthChanges = GetChangeInLengthValueForTextBoxField(Index, Value, mask, numberOfShifts, FieldNameToEnum, out ListOfIndices);
                         // Each change has its own offset from Index. The helper returns new
                         // arrays, so the insertions happen one after another.
                         for (int i = 0; i < ListOfIndices.Count; i++)
                         {
-                            BlockByteValues = ModuleHelper.AddBytesIntoArray(ListOfValuesToBeRemoved[i], Index + ListOfIndices[i], BlockStartIndex / 128, BlockByteValues);
-                            tempHolder += ListOfValuesToBeRemoved[i];
+                            BlockByteValues = ModuleHelper.AddBytesIntoArray(ListOfLengthChanges[i], Index + ListOfIndices[i], BlockStartIndex / 128, BlockByteValues);
+                            totalLengthChange += ListOfLengthChanges[i];
                         }
-                        ChangeInLengthValue = tempHolder;
+                        ChangeInLengthValue = totalLengthChange;
                     }
                     else
                     {
                         SubtractFromCurrentValue = true;
                         List<int> ListOfIndices;
-                        List<int> ListOfValuesToBeRemoved = new List<int>();
-                        ListOfValuesToBeRemoved = GetChangeInLengthValueForTextBoxField(Index, Value, mask, numberOfShifts, FieldNameToEnum, out ListOfIndices);
+                        List<int> ListOfLengthChanges = new List<int>();
+                        ListOfLengthChanges = GetChangeInLengthValueForTextBoxField(Index, Value, mask, numberOfShifts, FieldNameToEnum, out ListOfIndices);
                         for (int i = 0; i < ListOfIndices.Count; i++)
                         {
-                            BlockByteValues = ModuleHelper.RemoveBytesFromMainBlock(ListOfValuesToBeRemoved[i], Index + ListOfIndices[i], BlockStartIndex / 128, BlockByteValues);
-                            tempHolder += ListOfValuesToBeRemoved[i];
+                            BlockByteValues = ModuleHelper.RemoveBytesFromMainBlock(ListOfLengthChanges[i], Index + ListOfIndices[i], BlockStartIndex / 128, BlockByteValues);
+                            totalLengthChange += ListOfLengthChanges[i];
                         }
-                        ChangeInLengthValue = tempHolder;
+                        ChangeInLengthValue = totalLengthChange;
                     }
                 }
 
@@ -519,7 +517,7 @@ namespace EDIDEmulator
                 // The field width is the number of bits in the mask once the zeros on both ends
                 // are trimmed. For example, mask 0x1c gives "111", so the maximum is 7.
                 string binaryMaskString = Convert.ToString(mask, 2).Trim(new char[] { '0' });
-                double binary_Filed_Lenght = (double)(binaryMaskString.Length);
+                double binary_Filed_Lenght = binaryMaskString.Length;
                 int maxIntvalueForTheField = (int)Math.Pow(2.00, binary_Filed_Lenght) - 1;
                 if (checkFiledMaxValue)
                 {
@@ -640,7 +638,7 @@ namespace EDIDEmulator
                     IndexToStartAdd = m_SubBlockIndices[CEABlockSubFields.Padding].First() - 1;
 
                 GetNewFieldLength getLength = new GetNewFieldLength();
-                byte dataToBeAdded = 0;
+                byte extraDataOffset = 0;
                 List<byte> extraData = new List<byte>();
                 byte length = 0;
                 byte tagCode = 0;
@@ -673,13 +671,13 @@ namespace EDIDEmulator
                         tagCode = 0x60;
                         // The inner call that inserts the prerequisite HDMI 1.4 block skips the
                         // version dialog and uses length 8.
-                        if (m_publicCall == false)
+                        if (m_AddingRequiredHDMI14VSDB == false)
                             length = CollectedVSDBDetails();
                         else
                             length = 0x08;
                         // This is the offset from the tag byte where the extra payload starts; 1
                         // means the byte right after the header.
-                        dataToBeAdded = 0x01;
+                        extraDataOffset = 0x01;
                         // Length 7 selects the HDMI 2.0 VSDB, which must follow an existing HDMI
                         // 1.4 VSDB.
                         if (length == 0x07)
@@ -694,7 +692,7 @@ namespace EDIDEmulator
                             }
                             else
                             {
-                                m_publicCall = true;
+                                m_AddingRequiredHDMI14VSDB = true;
                                 MessageBox.Show("HDMI 2.0 Vendor Specific Block can exsist only if VSDB of HDMI 1.4 is present", "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 // Inserts the HDMI 1.4 block first. Its total size is then added
                                 // so the HDMI 2.0 block goes after it.
@@ -703,7 +701,7 @@ namespace EDIDEmulator
                                 // The padding now starts after the inserted block too.
                                 if (m_HDMI14VSBDLength > 0)
                                     m_SubBlockIndices[CEABlockSubFields.Padding][0] += m_HDMI14VSBDLength;
-                                m_publicCall = false;
+                                m_AddingRequiredHDMI14VSDB = false;
                             }
                             // The first payload bytes of the HDMI 2.0 VSDB.
                             // RemoveSubFieldsFromBlock looks for the leading 0xd8 when it deletes
@@ -807,7 +805,7 @@ namespace EDIDEmulator
                 // One extra byte is needed for the tag/length header.
                 if (CheckIfRequiredNumberofPaddingPresentInBlock(newLength + 1))
                 {
-                    if (m_publicCall)
+                    if (m_AddingRequiredHDMI14VSDB)
                         m_HDMI14VSBDLength = newLength + 1;
                     BlockByteValues = ModuleHelper.AddBytesIntoArray(newLength + 1, IndexToStartAdd, BlockStartIndex / 128, BlockByteValues);
                     // The length goes into the low 5 bits of the tag. For example, audio 0x20 | 3
@@ -823,10 +821,10 @@ namespace EDIDEmulator
                     // the header.
                     if (extendedTag != 0)
                         BlockByteValues[IndexToStartAdd + 2] = extendedTag;
-                    if (dataToBeAdded != 0)
+                    if (extraDataOffset != 0)
                     {
                         for (int i = 0; i < extraData.Count; i++)
-                            BlockByteValues[IndexToStartAdd + 1 + dataToBeAdded + i] = extraData[i];
+                            BlockByteValues[IndexToStartAdd + 1 + extraDataOffset + i] = extraData[i];
                     }
                     // Dependents grow by the whole block, header included.
                     UpdateDependencyValues(SubBlockToBeAdded.ToString(), newLength + 1, false);
@@ -1072,7 +1070,7 @@ namespace EDIDEmulator
                         ChangeInLength.Add(NewValue - currentValue);
 
                     // The insertion offset is taken from the top 3 bits of the edited byte.
-                    IndexOffset.Add((byte)((BlockByteValues[Index] & 0xe0) >> 5));
+                    IndexOffset.Add((BlockByteValues[Index] & 0xe0) >> 5);
                     // A 3D multi value of 0x40 puts the change 4 bytes further on, after
                     // 3D_Structure_ALL and 3D_MASK, and 0x20 puts it 2 bytes further on.
                     if (m_CEADataBlock.m_CEA_3D_MultiPresent == 0x40)
@@ -1198,7 +1196,6 @@ namespace EDIDEmulator
                     {
                         int HDMI_VIC_length = 0;
                         int HDMI_3D_length = 0;
-                        byte retValue = 0;
                         bool condition = false;
                         // The dialog repeats until the 3D length is above 4. Cancelling gives no
                         // way out of the loop.
@@ -1224,8 +1221,8 @@ namespace EDIDEmulator
                     }
                     else if (NewValue == 0 && currentValue == 1)
                     {
-                        int HDMI_VIC_length = (byte)(BlockByteValues[Index + 2 + IndexOffset] & 0x1f);
-                        int HDMI_3D_length = (byte)((BlockByteValues[Index + 2 + IndexOffset] & 0xe0) >> 5);
+                        int HDMI_3D_length = BlockByteValues[Index + 2 + IndexOffset] & 0x1f;
+                        int HDMI_VIC_length = (BlockByteValues[Index + 2 + IndexOffset] & 0xe0) >> 5;
                         ChangeInLength -= HDMI_3D_length + HDMI_VIC_length + 2;
                     }
                 }
@@ -1392,7 +1389,7 @@ namespace EDIDEmulator
                     return;
                 }
             }
-            int DataIndex = 0;
+            int numberOfDataBlocks = 0;
             // Data blocks start after the 4 header bytes.
             LastElementEndIndex += 4;
 
@@ -1404,7 +1401,7 @@ namespace EDIDEmulator
                 BlockByteValues[LastElementEndIndex] = (byte)(BlockByteValues[LastElementEndIndex] | shortVideoLen);
                 // The position moves on by the payload length plus the header byte.
                 LastElementEndIndex += shortVideoLen + 1;
-                DataIndex++;
+                numberOfDataBlocks++;
             }
             if (CEADetailsCollectionForm.chkBoxShortAudioDesc.Checked)
             {
@@ -1416,7 +1413,7 @@ namespace EDIDEmulator
                 BlockByteValues[LastElementEndIndex] = (byte)(BlockByteValues[LastElementEndIndex] | (0x01 << 5));
                 BlockByteValues[LastElementEndIndex] = (byte)(BlockByteValues[LastElementEndIndex] | audioDescLen);
                 LastElementEndIndex += audioDescLen + 1;
-                DataIndex++;
+                numberOfDataBlocks++;
             }
             if (CEADetailsCollectionForm.chkBoxSpeakerAllocationBlock.Checked)
             {
@@ -1428,19 +1425,19 @@ namespace EDIDEmulator
                 BlockByteValues[LastElementEndIndex] = (byte)(BlockByteValues[LastElementEndIndex] | (0x04 << 5));
                 BlockByteValues[LastElementEndIndex] = (byte)(BlockByteValues[LastElementEndIndex] | speakerBytes);
                 LastElementEndIndex += speakerBytes + 1;
-                DataIndex++;
+                numberOfDataBlocks++;
             }
             if (CEADetailsCollectionForm.ChkBoxVendorSpecificData.Checked)
             {
                 BlockByteValues[LastElementEndIndex] = (byte)(BlockByteValues[LastElementEndIndex] | (0x03 << 5));
                 BlockByteValues[LastElementEndIndex] = (byte)(BlockByteValues[LastElementEndIndex] | vendorSpecificLen);
                 LastElementEndIndex += vendorSpecificLen + 1;
-                DataIndex++;
+                numberOfDataBlocks++;
             }
             // The offset must equal all payloads plus one header per chosen block plus 4. For
             // example, video 3 and audio 3 give 3 + 3 + 2 + 4 = 12. The data block bytes are
             // already written when this check fails; the next press clears them.
-            if (byteOffset != (vendorSpecificLen + speakerBytes + audioDescLen + shortVideoLen + DataIndex + 4))
+            if (byteOffset != (vendorSpecificLen + speakerBytes + audioDescLen + shortVideoLen + numberOfDataBlocks + 4))
             {
                 MessageBox.Show("Total Block Length does not match ByteOffset");
                 return;

@@ -9,10 +9,10 @@ namespace EDIDEmulator
         /// </summary>
         public static int ValidateCEABlockData(int BlockStartIndex)
         {
-            int currentVSDBCount = 0;
-            int vsdbAdditionalValue = 0;
+            int dataBlockCount = 0;
+            int resultCode = 0;
 
-            bool isDataBlockAlreadyAdded = false;
+            bool isVendorBlockAlreadyAdded = false;
             bool isVideoBlockAlreadyAdded = false;
             bool isAudioBlockAlreadyAdded = false;
             bool isSpeakerBlockAlreadyAdded = false;
@@ -21,7 +21,7 @@ namespace EDIDEmulator
             byte audioBlockLength = 0;
             byte videoBlockLength = 0;
             byte speakerBlockLength = 0;
-            byte dataBlockLength = 0;
+            byte vendorBlockLength = 0;
 
             // The byte at start+3 holds the stored offset. Data blocks begin at start+5.
             BlockStartIndex = BlockStartIndex + 3;
@@ -44,11 +44,11 @@ namespace EDIDEmulator
                         if (isAudioBlockAlreadyAdded)
                         {
                             // Audio Tag found more than one time
-                            vsdbAdditionalValue = 0x01;
+                            resultCode = 0x01;
                         }
                         else
                         {
-                            currentVSDBCount++;
+                            dataBlockCount++;
                             BlockStartIndex = BlockStartIndex + audioBlockLength + 1;
                             isAudioBlockAlreadyAdded = true;
                         }
@@ -59,7 +59,7 @@ namespace EDIDEmulator
 
                         if (speakerBlockLength % 3 != 0)
                         {
-                            vsdbAdditionalValue = 0x03;
+                            resultCode = 0x03;
                         }
 
                         // A duplicate overwrites an earlier code 3 with 1. The result always holds
@@ -67,29 +67,29 @@ namespace EDIDEmulator
                         if (isSpeakerBlockAlreadyAdded)
                         {
                             // Speaker Tag found more than one time
-                            vsdbAdditionalValue = 0x01;
+                            resultCode = 0x01;
                         }
                         else
                         {
-                            currentVSDBCount++;
+                            dataBlockCount++;
                             BlockStartIndex = BlockStartIndex + speakerBlockLength + 1;
                             isSpeakerBlockAlreadyAdded = true;
                         }
                         break;
 
                     case 0x60:
-                        dataBlockLength = (byte)(Edid.MainBlockBytes[BlockStartIndex] & 0x1F);
+                        vendorBlockLength = (byte)(Edid.MainBlockBytes[BlockStartIndex] & 0x1F);
 
-                        if (isDataBlockAlreadyAdded)
+                        if (isVendorBlockAlreadyAdded)
                         {
                             // Data Tag found more than one time
-                            vsdbAdditionalValue = 0x01;
+                            resultCode = 0x01;
                         }
                         else
                         {
-                            currentVSDBCount++;
-                            BlockStartIndex = BlockStartIndex + dataBlockLength + 1;
-                            isDataBlockAlreadyAdded = true;
+                            dataBlockCount++;
+                            BlockStartIndex = BlockStartIndex + vendorBlockLength + 1;
+                            isVendorBlockAlreadyAdded = true;
                         }
                         break;
 
@@ -98,17 +98,17 @@ namespace EDIDEmulator
 
                         if ((videoBlockLength % 3) != 0)
                         {
-                            vsdbAdditionalValue = 0x03;
+                            resultCode = 0x03;
                         }
 
                         if (isVideoBlockAlreadyAdded)
                         {
                             // Video block found more than one time
-                            vsdbAdditionalValue = 0x01;
+                            resultCode = 0x01;
                         }
                         else
                         {
-                            currentVSDBCount++;
+                            dataBlockCount++;
                             BlockStartIndex = BlockStartIndex + videoBlockLength + 1;
                             isVideoBlockAlreadyAdded = true;
                         }
@@ -121,12 +121,12 @@ namespace EDIDEmulator
             // The offset check runs only when no other fault was found. It expects 4 plus each
             // block's length plus one header byte per block. For example, audio of 3 and video of
             // 6 give 3 + 6 + 4 + 2 = 15.
-            if ((vsdbAdditionalValue == 0x00) && (dtdStartEntry != (dataBlockLength + videoBlockLength + speakerBlockLength + audioBlockLength + 0x04 + currentVSDBCount)))
+            if ((resultCode == 0x00) && (dtdStartEntry != (vendorBlockLength + videoBlockLength + speakerBlockLength + audioBlockLength + 0x04 + dataBlockCount)))
             {
-                vsdbAdditionalValue = 0x02;
+                resultCode = 0x02;
             }
 
-            return vsdbAdditionalValue;
+            return resultCode;
         }
     }
 }
