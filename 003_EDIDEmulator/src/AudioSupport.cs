@@ -10,7 +10,7 @@ namespace EDIDEmulator
             this.m_EDID_Struct = EDID_STRUCTURE.DI_AUDIO_SUPPORT;
             this.m_SubElements = new List<IEdidSubElement>();
             List<ByteData> byteValues = new List<ByteData>();
-            // Nine consecutive extension-block bytes, each starting at 0xff, form one sub-element;
+            // Nine consecutive extension-block bytes, each taken whole (mask 0xff), form one sub-element;
             // a StartIndex of 20 covers indices 20 through 28.
             for (int i = 0; i < 9; i++)
             {

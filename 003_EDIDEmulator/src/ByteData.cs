@@ -129,7 +129,7 @@ namespace EDIDEmulator
                 {
                     for (int bitCounter = 0; bitCounter <= 8; bitCounter++)
                     {
-                        if ((Mask & ((int)(Math.Pow((double)2, (double)bitCounter)))) > 0)
+                        if ((Mask & ((int)(Math.Pow(2, bitCounter)))) > 0)
                         {
                             NumberOfShifts = bitCounter;
                             break;
@@ -194,12 +194,12 @@ namespace EDIDEmulator
 
                 // The limit is 2 to the power of the mask's bit length, minus 1. For example, Mask
                 // 0x30 is "110000", so its length is 6 and the limit is 63.
-                int maxValue = Convert.ToString(Mask, 2).TrimStart('0').Length;
+                int maskBitLength = Convert.ToString(Mask, 2).TrimStart('0').Length;
 
-                int tempValue = (int)Math.Pow(2, maxValue) - 1;
-                if (tempValue < shiftedData)
+                int maxValue = (int)Math.Pow(2, maskBitLength) - 1;
+                if (maxValue < shiftedData)
                 {
-                    MessageBox.Show("Invalid Input Maximun Value = " + tempValue.ToString());
+                    MessageBox.Show("Invalid Input Maximun Value = " + maxValue.ToString());
                     return false;
                 }
                 newData = (byte)shiftedData;

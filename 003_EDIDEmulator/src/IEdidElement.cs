@@ -101,7 +101,7 @@ namespace EDIDEmulator
     }
 
     /// <summary>
-    /// Block value holder that gains control of BlockData_nativeHandling_BI byteList
+    /// Block value holder whose sub-elements read and write Edid.MainBlockBytes
     /// </summary>
     public interface IEdidElement
     {

@@ -22,7 +22,8 @@ namespace EDIDEmulator
         string Name { get; set; }
 
         /// <summary>
-        /// Main Index in BlockData_nativeHandling_BI, whichever may be placed, since its dynamic
+        /// Id taken from the shared counter Edid.m_TagIndex when the sub-element is created; the
+        /// tree node of the sub-element carries it as its Tag.
         /// </summary>
         int TagIndex { get; set; }
 
