@@ -197,7 +197,7 @@ namespace EDIDEmulator
                         // Only extension blocks with tag 0x02 and revision 3 are searched; any
                         // other extension is left as it is, but its checksum is still recalculated
                         // below.
-                        if (extenTag == 0x02)
+                        if (extenTag == (byte)BlockTags.CEA)
                         {
                             byte revision = Edid.MainBlockBytes[StartAddress + 1];//1
                             if (revision == 0x03)
@@ -371,7 +371,7 @@ namespace EDIDEmulator
         /// </summary>
         public List<byte> readSCDCSCommandData()
         {
-            List<byte> m_datalistCommand = new List<byte>();
+            List<byte> responseData = new List<byte>();
             try
             {
                 if (EdidControl.ConnectStatus == true)
@@ -405,11 +405,11 @@ namespace EDIDEmulator
 
                             // Each output record holds the command with bit 7 cleared, its 4-byte
                             // little-endian delay, and then its data bytes.
-                            m_datalistCommand.Add((byte)(m_CommandList[i] & ~(1 << 7)));
-                            m_datalistCommand.Add((byte)((m_DelayList[i] >> 0) & 0xFF));
-                            m_datalistCommand.Add((byte)((m_DelayList[i] >> 8) & 0xFF));
-                            m_datalistCommand.Add((byte)((m_DelayList[i] >> 16) & 0xFF));
-                            m_datalistCommand.Add((byte)((m_DelayList[i] >> 24) & 0xFF));
+                            responseData.Add((byte)(m_CommandList[i] & ~(1 << 7)));
+                            responseData.Add((byte)((m_DelayList[i] >> 0) & 0xFF));
+                            responseData.Add((byte)((m_DelayList[i] >> 8) & 0xFF));
+                            responseData.Add((byte)((m_DelayList[i] >> 16) & 0xFF));
+                            responseData.Add((byte)((m_DelayList[i] >> 24) & 0xFF));
 
                             int dataCount = 0;
                             // This branch is always taken, because bit 7 was set on every command
@@ -433,15 +433,13 @@ namespace EDIDEmulator
 
                                 try
                                 {
-                                    byte dataByte = 0;
                                     // Position of a command's data inside its 40-byte slot; the
                                     // read is at slot start j plus this offset plus k.
                                     int offset = SCDC_Command_Selection_Window.GetDataOffset(m_CommandList[i]);
                                     for (int k = 0; k < dataCount; k++)
                                     {
 
-                                        dataByte = commandData[j + offset + k];
-                                        m_datalistCommand.Add(dataByte);
+                                        responseData.Add(commandData[j + offset + k]);
 
                                     }
 
@@ -470,8 +468,8 @@ namespace EDIDEmulator
             {
                 ModuleHelper.DebugLoggerWrite("Error While Executing Command readSCDCSCommandData():"+ex.ToString());
             }
-            ModuleHelper.DebugLoggerWrite("Read data is completed  :"+m_datalistCommand.ToString());
-            return m_datalistCommand;
+            ModuleHelper.DebugLoggerWrite("Read data is completed  :"+responseData.ToString());
+            return responseData;
 
         }
 
@@ -479,7 +477,7 @@ namespace EDIDEmulator
        
 
         /// <summary>
-        /// Update List Audio Data Block(List<int> blockData)
+        /// Update Audio Data Block(List<byte> blockData)
         /// </summary>
         /// <param name="blockData"></param>
         public void UpdateAudioDataBlock(List<byte> blockData)
@@ -504,7 +502,7 @@ namespace EDIDEmulator
                             int blocksStartAddress = StartAddress;
                             byte extenTag = Edid.MainBlockBytes[StartAddress];//0
                             byte shortDescOffset = Edid.MainBlockBytes[StartAddress + 2];//2
-                            if (extenTag == 0x02)
+                            if (extenTag == (byte)BlockTags.CEA)
                             {
                                 byte revision = Edid.MainBlockBytes[StartAddress + 1];//1
                                 if (revision == 0x03)
@@ -554,8 +552,8 @@ namespace EDIDEmulator
 
 
         /// <summary>
-        /// Test Whether the Display Device (i.e Sink) Supports RGB444, YCbCr444
-        /// Sets the Parameter To Read Values From RGB444_YCbCr444_Set_Value() method
+        /// Sets the colour encoding bits of base block byte 0x18 and the YCbCr flags of each CEA
+        /// revision 3 extension
         /// </summary>
         /// <param name="ColorEncodingValue"></param>
         public void SetColorEncoding(byte ColorEncodingValue)
@@ -572,7 +570,7 @@ namespace EDIDEmulator
                 int blocksStartAddress = startAddress;
                 byte extenTag = Edid.MainBlockBytes[startAddress];//0
                 byte shortDescOffset = Edid.MainBlockBytes[startAddress + 2];//2
-                if (extenTag == 0x02)
+                if (extenTag == (byte)BlockTags.CEA)
                 {
                     byte revision = Edid.MainBlockBytes[startAddress + 1];//1
                     if (revision == 0x03)
@@ -625,7 +623,7 @@ namespace EDIDEmulator
                         int blocksStartAddress = StartAddress;
                         byte extenTag = Edid.MainBlockBytes[StartAddress];//0
                         byte shortDescOffset = Edid.MainBlockBytes[StartAddress + 2];//2
-                        if (extenTag == 0x02)
+                        if (extenTag == (byte)BlockTags.CEA)
                         {
                             byte revision = Edid.MainBlockBytes[StartAddress + 1];//1
                             if (revision == 0x03)
@@ -699,7 +697,7 @@ namespace EDIDEmulator
                         int blocksStartAddress = StartAddress;
                         byte extenTag = Edid.MainBlockBytes[StartAddress];//0
                         byte shortDescOffset = Edid.MainBlockBytes[StartAddress + 2];//2
-                        if (extenTag == 0x02)
+                        if (extenTag == (byte)BlockTags.CEA)
                         {
                             byte revision = Edid.MainBlockBytes[StartAddress + 1];//1
                             if (revision == 0x03)
@@ -779,7 +777,7 @@ namespace EDIDEmulator
                         int blocksStartAddress = StartAddress;
                         byte extenTag = Edid.MainBlockBytes[StartAddress];//0
                         byte shortDescOffset = Edid.MainBlockBytes[StartAddress + 2];//2
-                        if (extenTag == 0x02)
+                        if (extenTag == (byte)BlockTags.CEA)
                         {
                             byte revision = Edid.MainBlockBytes[StartAddress + 1];//1
                             if (revision == 0x03)
@@ -859,7 +857,7 @@ namespace EDIDEmulator
                         int blocksStartAddress = StartAddress;
                         byte extenTag = Edid.MainBlockBytes[StartAddress];//0
                         byte shortDescOffset = Edid.MainBlockBytes[StartAddress + 2];//2
-                        if (extenTag == 0x02)
+                        if (extenTag == (byte)BlockTags.CEA)
                         {
                             byte revision = Edid.MainBlockBytes[StartAddress + 1];//1
                             if (revision == 0x03)
@@ -930,7 +928,7 @@ namespace EDIDEmulator
                         int blocksStartAddress = StartAddress;
                         byte extenTag = Edid.MainBlockBytes[StartAddress];//0
                         byte shortDescOffset = Edid.MainBlockBytes[StartAddress + 2];//2
-                        if (extenTag == 0x02)
+                        if (extenTag == (byte)BlockTags.CEA)
                         {
                             byte revision = Edid.MainBlockBytes[StartAddress + 1];//1
                             if (revision == 0x03)
@@ -983,7 +981,7 @@ namespace EDIDEmulator
         /// <returns></returns>
         public List<byte> Get_420VideoDataBlock()
         {
-            List<byte> _420VideoCapabilityDataBlock = new List<byte>();
+            List<byte> _420VideoDataBlock = new List<byte>();
             try
             {
                 int numberOfExtenBlocks = Edid.MainBlockBytes[EdidControl.NumOfExtenBlock]; //126
@@ -997,7 +995,7 @@ namespace EDIDEmulator
                         int blocksStartAddress = StartAddress;
                         byte extenTag = Edid.MainBlockBytes[StartAddress];//0
                         byte shortDescOffset = Edid.MainBlockBytes[StartAddress + 2];//2
-                        if (extenTag == 0x02)
+                        if (extenTag == (byte)BlockTags.CEA)
                         {
                             byte revision = Edid.MainBlockBytes[StartAddress + 1];//1
                             if (revision == 0x03)
@@ -1019,7 +1017,7 @@ namespace EDIDEmulator
                                         StartAddress += 2;
                                         for (int j = 0; j < numberOfBytes; j++)
                                         {
-                                            _420VideoCapabilityDataBlock.Add(Edid.MainBlockBytes[StartAddress++]);
+                                            _420VideoDataBlock.Add(Edid.MainBlockBytes[StartAddress++]);
 
                                         }
                                     }
@@ -1042,7 +1040,7 @@ namespace EDIDEmulator
             {
                 ModuleHelper.DebugLoggerWrite("Write_420VideoDataBlock " + e.ToString());
             }
-            return _420VideoCapabilityDataBlock;
+            return _420VideoDataBlock;
         }
         /// <summary>
         /// write the HFVSDB block Data (from spec table 8.56)
@@ -1069,7 +1067,7 @@ namespace EDIDEmulator
                         int blocksStartAddress = StartAddress;
                         byte extenTag = Edid.MainBlockBytes[StartAddress];//0
                         byte shortDescOffset = Edid.MainBlockBytes[StartAddress + 2];//2
-                        if (extenTag == 0x02)
+                        if (extenTag == (byte)BlockTags.CEA)
                         {
                             byte revision = Edid.MainBlockBytes[StartAddress + 1];//1
                             if (revision == 0x03)
@@ -1854,7 +1852,7 @@ namespace EDIDEmulator
                         int blocksStartAddress = StartAddress;
                         byte extenTag = Edid.MainBlockBytes[StartAddress];//0
                         byte shortDescOffset = Edid.MainBlockBytes[StartAddress + 2];//2
-                        if (extenTag == 0x02)
+                        if (extenTag == (byte)BlockTags.CEA)
                         {
                             byte revision = Edid.MainBlockBytes[StartAddress + 1];//1
                             if (revision == 0x03)
@@ -1930,7 +1928,7 @@ namespace EDIDEmulator
                         int blocksStartAddress = StartAddress;
                         byte extenTag = Edid.MainBlockBytes[StartAddress];//0
                         byte shortDescOffset = Edid.MainBlockBytes[StartAddress + 2];//2
-                        if (extenTag == 0x02)
+                        if (extenTag == (byte)BlockTags.CEA)
                         {
                             byte revision = Edid.MainBlockBytes[StartAddress + 1];//1
                             if (revision == 0x03)
@@ -2052,8 +2050,8 @@ namespace EDIDEmulator
                 int pixelClock = (int)(videoFormat.PIXEL_CLOCK / 10000);
                 int HActive = videoFormat.H_ACTIVE_PIXELS;
                 int HBlank = (videoFormat.H_TOTAL_PIXELS - videoFormat.H_ACTIVE_PIXELS);
-                int VActive = (int)videoFormat.V_ACTIVE.LowLimit;
-                int VBlank = (int)(videoFormat.V_TOTAL.LowLimit - videoFormat.V_ACTIVE.LowLimit);
+                int VActive = videoFormat.V_ACTIVE.LowLimit;
+                int VBlank = videoFormat.V_TOTAL.LowLimit - videoFormat.V_ACTIVE.LowLimit;
                 int HSyncOffSet = videoFormat.VID_TO_HS_CLOCKS;
                 int HSyncPulse = videoFormat.HS_LEN_CLOCKS;
                 // The vertical sync offset is counted from the end of active video: VBlank minus
@@ -2093,14 +2091,14 @@ namespace EDIDEmulator
                 {
                     Interlacing = 0b1;
                 }
-                // Bits 3 and 4 set mean digital separate sync; bit 1 (vsync) and bit 0 (hsync) are
-                // set when the polarity value is 0.
+                // Bits 3 and 2 set mean digital separate sync (bits 4 and 3 of the flags byte after
+                // the shift below); bit 1 (vsync) and bit 0 (hsync) are set for positive polarity.
                 byte SyncConfiguration = 0b11 << 2;
-                if (videoFormat.VS_POLARITY == 0)
+                if (videoFormat.VS_POLARITY == POLARITY.POSITIVE)
                 {
                     SyncConfiguration |= 0b10;
                 }
-                if (videoFormat.HS_POLARITY == 0)
+                if (videoFormat.HS_POLARITY == POLARITY.POSITIVE)
                 {
                     SyncConfiguration |= 0b01;
                 }
@@ -2131,10 +2129,10 @@ namespace EDIDEmulator
 
                 dTDByteValue.Add((byte)(HActive& 0xFF));
                 dTDByteValue.Add((byte)(HBlank & 0xFF));
-                dTDByteValue.Add((byte)HActive_HBlank_4_8_bits);
+                dTDByteValue.Add(HActive_HBlank_4_8_bits);
                 dTDByteValue.Add((byte)(VActive & 0xFF));
                 dTDByteValue.Add((byte)(VBlank  & 0xFF));
-                dTDByteValue.Add((byte)VActive_VBlank_4_8_bits);
+                dTDByteValue.Add(VActive_VBlank_4_8_bits);
                 dTDByteValue.Add((byte)(HSyncOffSet  & 0xFF));
                 dTDByteValue.Add((byte)(HSyncPulse & 0xFF));
                 // The low 4 bits of the V offset and V pulse; the V pulse must be below 16.
@@ -2363,22 +2361,22 @@ namespace EDIDEmulator
         {
             try
             {
-                byte flag = 0;
+                byte readData = 0;
                 bool status = false;
                 if (EdidControl.ConnectStatus == true)
                 {
                     mSCDCSDataBuffer = ReadSCDCSBlock(0x00, 0x100);
                     // Read-modify-write on register 0x40: only bit 6 changes.
-                    flag = mSCDCSDataBuffer[0x40];
+                    readData = mSCDCSDataBuffer[0x40];
                     if (enable)
                     {
-                        flag |= 0x40;
+                        readData |= 0x40;
                     }
                     else
                     {
-                        flag &= 0xBF;
+                        readData &= 0xBF;
                     }
-                    status = WriteSCDCSByte(0x40, flag);
+                    status = WriteSCDCSByte(0x40, readData);
                     return status;
                 }
                 return status;
@@ -2471,7 +2469,7 @@ namespace EDIDEmulator
         }
 
 
-        public bool Set_Ln1_Ln0_LTP_req(LinkTrainingPattern request1 = 0, LinkTrainingPattern request0 = 0)
+        public bool Set_Ln1_Ln0_LTP_req(LinkTrainingPattern request1 = LinkTrainingPattern.NoLTP, LinkTrainingPattern request0 = LinkTrainingPattern.NoLTP)
         {
             byte data = 0;
             bool status = false;
@@ -2545,7 +2543,7 @@ namespace EDIDEmulator
         /// <param name="request3"></param>
         /// <param name="request2"></param>
         /// <returns></returns>
-        public bool Set_Ln3_Ln2_LTP_req(LinkTrainingPattern request3 = 0, LinkTrainingPattern request2 = 0)
+        public bool Set_Ln3_Ln2_LTP_req(LinkTrainingPattern request3 = LinkTrainingPattern.NoLTP, LinkTrainingPattern request2 = LinkTrainingPattern.NoLTP)
         {
             try
             {
@@ -2734,22 +2732,22 @@ namespace EDIDEmulator
         {
             try
             {
-                byte flag = 0;
+                byte readData = 0;
                 bool status = false;
                 if (EdidControl.ConnectStatus == true)
                 {
                     mSCDCSDataBuffer = ReadSCDCSBlock(0, 0x100);
-                    flag = mSCDCSDataBuffer[0x10];
+                    readData = mSCDCSDataBuffer[0x10];
                     if (enable)
                     {
                         // Bit 3 of register 0x10.
-                        flag |= 0x08;
+                        readData |= 0x08;
                     }
                     else
                     {
-                        flag &= 0xF7;
+                        readData &= 0xF7;
                     }
-                    status = WriteSCDCSByte(0x10, flag);
+                    status = WriteSCDCSByte(0x10, readData);
                     return status;
                 }
                 return status;
@@ -2907,51 +2905,43 @@ namespace EDIDEmulator
                     }
 
                         // Any other FRL_Lane value leaves the 9 zero bytes, so the result is 0.
-                        int flag = tempReadBuff[0];
-                        flag = ((tempReadBuff[1] & 0x7F) << 8) | flag;
+                        int laneErrorCount = tempReadBuff[0];
+                        laneErrorCount = ((tempReadBuff[1] & 0x7F) << 8) | laneErrorCount;
                         byte valid_error = (byte)((tempReadBuff[1] & 0x80) >> 7);
                         if (valid_error == 1)
                         {
                             // Only counters whose valid bit is set are added to the total.
-                            errorCount += flag;
+                            errorCount += laneErrorCount;
                         }
-                        else
-                            errorCount = errorCount;
 
-                        flag = tempReadBuff[2];
-                        flag = ((tempReadBuff[3] & 0x7F) << 8) | flag;
+                        laneErrorCount = tempReadBuff[2];
+                        laneErrorCount = ((tempReadBuff[3] & 0x7F) << 8) | laneErrorCount;
                         valid_error = (byte)((tempReadBuff[3] & 0x80) >> 7);
                         if (valid_error == 1)
                         {
-                            errorCount += flag;
+                            errorCount += laneErrorCount;
                         }
-                        else
-                            errorCount = errorCount;
 
-                        flag = tempReadBuff[4];
-                        flag = ((tempReadBuff[5] & 0x7F) << 8) | flag;
+                        laneErrorCount = tempReadBuff[4];
+                        laneErrorCount = ((tempReadBuff[5] & 0x7F) << 8) | laneErrorCount;
                         valid_error = (byte)((tempReadBuff[5] & 0x80) >> 7);
                         if (valid_error == 1)
                         {
-                            errorCount += flag;
+                            errorCount += laneErrorCount;
                         }
-                        else
-                            errorCount = errorCount;
 
                         // Byte 6 is returned as the checksum without being checked.
                         checksum = tempReadBuff[6];
 
                         if (fRL_Lane == FRL_Lane.Lane4)
                         {
-                            flag = tempReadBuff[7];
-                            flag = ((tempReadBuff[8] & 0x7F) << 8) | flag;
+                            laneErrorCount = tempReadBuff[7];
+                            laneErrorCount = ((tempReadBuff[8] & 0x7F) << 8) | laneErrorCount;
                             valid_error = (byte)((tempReadBuff[8] & 0x80) >> 7);
                             if (valid_error == 1)
                             {
-                                errorCount += flag;
+                                errorCount += laneErrorCount;
                             }
-                            else
-                                errorCount = errorCount;
                         }
                 }
                 else
