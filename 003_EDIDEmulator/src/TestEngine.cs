@@ -520,9 +520,9 @@ namespace EDIDEmulator
             try
             {
                 byte[] edid = GetSinkEdid();
-                AddStep(steps, testName, "CEA extension present", edid[126] >= 1 && edid[128] == 0x02,
-                    "Extension count = " + edid[126] + ", block 1 tag = 0x" + edid[128].ToString("X2"));
-                if (edid[126] < 1 || edid[128] != 0x02)
+                AddStep(steps, testName, "CEA extension present", edid[EdidControl.NumOfExtenBlock] >= 1 && edid[128] == (int)BlockTags.CEA,
+                    "Extension count = " + edid[EdidControl.NumOfExtenBlock] + ", block 1 tag = 0x" + edid[128].ToString("X2"));
+                if (edid[EdidControl.NumOfExtenBlock] < 1 || edid[128] != (int)BlockTags.CEA)
                 {
                     return steps;
                 }
@@ -561,9 +561,9 @@ namespace EDIDEmulator
             {
                 byte[] edid = GetSinkEdid();
                 AddStep(steps, testName, "Base block read", HasHeader(edid), "EDID header at byte 0");
-                int blocks = Math.Min(edid[126] + 1, edid.Length / 128);
-                AddStep(steps, testName, "Extension blocks read", edid[126] + 1 <= edid.Length / 128,
-                    edid[126] + " extension blocks announced");
+                int blocks = Math.Min(edid[EdidControl.NumOfExtenBlock] + 1, edid.Length / 128);
+                AddStep(steps, testName, "Extension blocks read", edid[EdidControl.NumOfExtenBlock] + 1 <= edid.Length / 128,
+                    edid[EdidControl.NumOfExtenBlock] + " extension blocks announced");
                 for (int block = 0; block < blocks; block++)
                 {
                     AddStep(steps, testName, "Block " + block + " checksum", BlockSum(edid, block * 128) == 0,
@@ -600,10 +600,10 @@ namespace EDIDEmulator
         private static List<int> GetDataBlocks(byte[] edid)
         {
             List<int> blocks = new List<int>();
-            for (int block = 1; block <= edid[126] && (block + 1) * 128 <= edid.Length; block++)
+            for (int block = 1; block <= edid[EdidControl.NumOfExtenBlock] && (block + 1) * 128 <= edid.Length; block++)
             {
                 int start = block * 128;
-                if (edid[start] != 0x02)
+                if (edid[start] != (int)BlockTags.CEA)
                 {
                     continue;
                 }

@@ -1,8 +1,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using CyUSB;
-using System.Security.Cryptography;
 using DevComponents.DotNetBar;
 
 namespace EDIDEmulator
@@ -118,7 +116,7 @@ namespace EDIDEmulator
             this.label20 = new System.Windows.Forms.Label();
             this.chkBoxSink_HDMI_YCBCR_420 = new System.Windows.Forms.CheckBox();
             this.groupPanel12 = new DevComponents.DotNetBar.Controls.GroupPanel();
-            this.chkBoxHDMI_YCBCR_VideoTiming96 = new System.Windows.Forms.TableLayoutPanel();
+            this.tableLayoutPanelYCBCR420VICs = new System.Windows.Forms.TableLayoutPanel();
             this.chkBoxHDMI_YCBCR_VideoTiming_107 = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.chkBoxHDMI_YCBCR_VideoTiming_106 = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.chkBoxHDMI_YCBCR_VideoTiming_96 = new DevComponents.DotNetBar.Controls.CheckBoxX();
@@ -216,7 +214,7 @@ namespace EDIDEmulator
             this.groupPanel13.SuspendLayout();
             this.groupPanel11.SuspendLayout();
             this.groupPanel12.SuspendLayout();
-            this.chkBoxHDMI_YCBCR_VideoTiming96.SuspendLayout();
+            this.tableLayoutPanelYCBCR420VICs.SuspendLayout();
             this.panHDMI14CDF.SuspendLayout();
             this.tableLayoutPanel2.SuspendLayout();
             this.groupPanel10.SuspendLayout();

@@ -6,14 +6,14 @@ namespace EDIDEmulator
     {
                 private void InitializeComponentPart4()
                 {
-                    this.chkBoxHDMI_YCBCR_VideoTiming96.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
-                    this.chkBoxHDMI_YCBCR_VideoTiming96.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
-                    this.chkBoxHDMI_YCBCR_VideoTiming96.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
-                    this.chkBoxHDMI_YCBCR_VideoTiming96.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
-                    this.chkBoxHDMI_YCBCR_VideoTiming96.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
-                    this.chkBoxHDMI_YCBCR_VideoTiming96.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
-                    this.chkBoxHDMI_YCBCR_VideoTiming96.Size = new System.Drawing.Size(388, 199);
-                    this.chkBoxHDMI_YCBCR_VideoTiming96.TabIndex = 48;
+                    this.tableLayoutPanelYCBCR420VICs.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
+                    this.tableLayoutPanelYCBCR420VICs.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
+                    this.tableLayoutPanelYCBCR420VICs.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
+                    this.tableLayoutPanelYCBCR420VICs.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
+                    this.tableLayoutPanelYCBCR420VICs.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
+                    this.tableLayoutPanelYCBCR420VICs.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
+                    this.tableLayoutPanelYCBCR420VICs.Size = new System.Drawing.Size(388, 199);
+                    this.tableLayoutPanelYCBCR420VICs.TabIndex = 48;
                     // 
                     // chkBoxHDMI_YCBCR_VideoTiming_107
                     // 

@@ -1,6 +1,3 @@
-using System.Windows;
-using Microsoft.Win32;
-using CyUSB;
 using System.Windows.Forms;
 using System.Drawing;
 
@@ -630,7 +627,7 @@ namespace EDIDEmulator
             // groupPanel12
             this.groupPanel12.CanvasColor = System.Drawing.Color.Transparent;
             this.groupPanel12.ColorSchemeStyle = DevComponents.DotNetBar.eDotNetBarStyle.Office2007;
-            this.groupPanel12.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming96);
+            this.groupPanel12.Controls.Add(this.tableLayoutPanelYCBCR420VICs);
             this.groupPanel12.Controls.Add(this.label23);
             this.groupPanel12.Controls.Add(this.label21);
             this.groupPanel12.DisabledBackColor = System.Drawing.Color.Empty;
@@ -659,21 +656,21 @@ namespace EDIDEmulator
             this.groupPanel12.StyleMouseOver.CornerType = DevComponents.DotNetBar.eCornerType.Square;
             this.groupPanel12.TabIndex = 55;
             this.groupPanel12.Text = "Field Definition";
-            // chkBoxHDMI_YCBCR_VideoTiming96
-            this.chkBoxHDMI_YCBCR_VideoTiming96.ColumnCount = 1;
-            this.chkBoxHDMI_YCBCR_VideoTiming96.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
-            this.chkBoxHDMI_YCBCR_VideoTiming96.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_107, 0, 4);
-            this.chkBoxHDMI_YCBCR_VideoTiming96.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_106, 0, 5);
-            this.chkBoxHDMI_YCBCR_VideoTiming96.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_96, 0, 0);
-            this.chkBoxHDMI_YCBCR_VideoTiming96.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_97, 0, 1);
-            this.chkBoxHDMI_YCBCR_VideoTiming96.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_102, 0, 3);
-            this.chkBoxHDMI_YCBCR_VideoTiming96.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_101, 0, 2);
-            this.chkBoxHDMI_YCBCR_VideoTiming96.Dock = System.Windows.Forms.DockStyle.Top;
-            this.chkBoxHDMI_YCBCR_VideoTiming96.Location = new System.Drawing.Point(0, 59);
-            this.chkBoxHDMI_YCBCR_VideoTiming96.Margin = new System.Windows.Forms.Padding(0);
-            this.chkBoxHDMI_YCBCR_VideoTiming96.Name = "chkBoxHDMI_YCBCR_VideoTiming96";
-            this.chkBoxHDMI_YCBCR_VideoTiming96.RowCount = 6;
-            this.chkBoxHDMI_YCBCR_VideoTiming96.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
+            // tableLayoutPanelYCBCR420VICs
+            this.tableLayoutPanelYCBCR420VICs.ColumnCount = 1;
+            this.tableLayoutPanelYCBCR420VICs.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanelYCBCR420VICs.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_107, 0, 4);
+            this.tableLayoutPanelYCBCR420VICs.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_106, 0, 5);
+            this.tableLayoutPanelYCBCR420VICs.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_96, 0, 0);
+            this.tableLayoutPanelYCBCR420VICs.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_97, 0, 1);
+            this.tableLayoutPanelYCBCR420VICs.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_102, 0, 3);
+            this.tableLayoutPanelYCBCR420VICs.Controls.Add(this.chkBoxHDMI_YCBCR_VideoTiming_101, 0, 2);
+            this.tableLayoutPanelYCBCR420VICs.Dock = System.Windows.Forms.DockStyle.Top;
+            this.tableLayoutPanelYCBCR420VICs.Location = new System.Drawing.Point(0, 59);
+            this.tableLayoutPanelYCBCR420VICs.Margin = new System.Windows.Forms.Padding(0);
+            this.tableLayoutPanelYCBCR420VICs.Name = "tableLayoutPanelYCBCR420VICs";
+            this.tableLayoutPanelYCBCR420VICs.RowCount = 6;
+            this.tableLayoutPanelYCBCR420VICs.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 14.28571F));
         }
     }
 }

@@ -381,7 +381,7 @@ namespace EDIDEmulator
             this.groupPanel13.ResumeLayout(false);
             this.groupPanel11.ResumeLayout(false);
             this.groupPanel12.ResumeLayout(false);
-            this.chkBoxHDMI_YCBCR_VideoTiming96.ResumeLayout(false);
+            this.tableLayoutPanelYCBCR420VICs.ResumeLayout(false);
             this.panHDMI14CDF.ResumeLayout(false);
             this.tableLayoutPanel2.ResumeLayout(false);
             this.tableLayoutPanel2.PerformLayout();

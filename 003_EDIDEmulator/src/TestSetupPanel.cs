@@ -290,7 +290,7 @@ namespace EDIDEmulator
         private System.Windows.Forms.Label label20;
         private System.Windows.Forms.CheckBox chkBoxSink_HDMI_YCBCR_420;
         private DevComponents.DotNetBar.Controls.GroupPanel groupPanel12;
-        private System.Windows.Forms.TableLayoutPanel chkBoxHDMI_YCBCR_VideoTiming96;
+        private System.Windows.Forms.TableLayoutPanel tableLayoutPanelYCBCR420VICs;
         private DevComponents.DotNetBar.Controls.CheckBoxX chkBoxHDMI_YCBCR_VideoTiming_107;
         private DevComponents.DotNetBar.Controls.CheckBoxX chkBoxHDMI_YCBCR_VideoTiming_106;
         private DevComponents.DotNetBar.Controls.CheckBoxX chkBoxHDMI_YCBCR_VideoTiming_96;
