@@ -134,7 +134,7 @@ namespace EDIDEmulator {
             {
                 ep0.ReqCode = 0xBA;   // Firmware Command To Send
                 // The I2C device address goes in Value and the register start address in Index.
-                ep0.Value = (ushort)devAddress;
+                ep0.Value = devAddress;
                 ep0.Index = startAddress;
                 ep0.Direction = 0x00;
                 status = ep0.XferData(ref data, ref numberOfBytesWritten);
@@ -153,7 +153,7 @@ namespace EDIDEmulator {
             if (ep0 != null)
             {
                 ep0.ReqCode = 0xBB;   // Firmware Command To Send
-                ep0.Value = (ushort)devAddress;
+                ep0.Value = devAddress;
                 ep0.Index = startAddress;   
                 ep0.Direction = 0x80;
                 status = ep0.XferData(ref data, ref numberOfBytesToRead);

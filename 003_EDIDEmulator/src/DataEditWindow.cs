@@ -74,15 +74,15 @@ namespace EDIDEmulator
 
         private void button1_Click(object sender, EventArgs e)
         {
-            int dataEdit=0;
+            int byteCount=0;
             byte[] readData;
             ushort readAddress = 0x00;
             int exception=0;
             try
             {
                 readAddress = (byte)Convert.ToInt16(addressEeprom.Text, 16);
-                dataEdit=1;
-                readData = ModuleHelper.ReadI2C(ref cyFx3, readAddress, dataEdit);
+                byteCount=1;
+                readData = ModuleHelper.ReadI2C(ref cyFx3, readAddress, byteCount);
                 // The value is shown as two uppercase hex digits. A value of 10 shows "0A".
                 this.readData.Text = Convert.ToString(readData[0], 16).ToUpper().PadLeft(2, '0');
             }
@@ -100,7 +100,7 @@ namespace EDIDEmulator
 
         private void button2_Click(object sender, EventArgs e)
         {
-            int dataEdit = 1;
+            int byteCount = 1;
             byte[] writeData;
             bool flag = false;
             byte slaveID = 0x04;
@@ -113,8 +113,7 @@ namespace EDIDEmulator
                 // data byte. Input that is not hex throws into the catch, which returns before the
                 // flag is checked.
                 writeAddress = (ushort)Convert.ToInt16(writeEepromAddress.Text, 16);
-                int bufferSize = 1;
-                writeData = new byte[bufferSize];
+                writeData = new byte[1];
                 writeData[0] = (byte)Convert.ToInt16(writeEepromData.Text, 16);
                 flag = ModuleHelper.WriteI2C(ref cyFx3, writeAddress, writeData);
             }
@@ -135,7 +134,7 @@ namespace EDIDEmulator
 
         private void btnGet_Click(object sender, EventArgs e)
         {
-            int dataEdit = 0;
+            int byteCount = 0;
             byte[] readData;
             bool flag = false;
             byte slaveID = 0x04;
@@ -144,10 +143,10 @@ namespace EDIDEmulator
             try
             {
                 readAddress = 0x20;
-                dataEdit=1;
+                byteCount=1;
                 // The count goes in by ref and the data comes back through the out parameter. The
                 // flag is checked after the catch.
-                flag = cyFx3.ReadI2C(slaveID, readAddress, ref dataEdit, out readData);
+                flag = cyFx3.ReadI2C(slaveID, readAddress, ref byteCount, out readData);
                 // Only bit 0 of register 0x20 is shown. A value of 0x03 shows "1".
                 scrambleGet.Text = Convert.ToString((readData[0] & 0x01 ));
             }
@@ -180,9 +179,9 @@ namespace EDIDEmulator
         public bool ScramblerEnabling(int setValue)
         {
             bool status = false;
-            string _errorMsg = "";
-            status = ModuleHelper.CheckScramblerEnabled(ref cyFx3, setValue, out _errorMsg);
-            scrambleGet.Text = _errorMsg;
+            string scramblerValue = "";
+            status = ModuleHelper.CheckScramblerEnabled(ref cyFx3, setValue, out scramblerValue);
+            scrambleGet.Text = scramblerValue;
             return status;
         }
 
@@ -248,8 +247,7 @@ namespace EDIDEmulator
                 // A cancelled dialog leaves FileName empty, so nothing is created or written.
                 if (saveSCDCSFile.FileName != "")
                 {
-                    string samplefilename = saveSCDCSFile.FileName;
-                    using (BinaryWriter writer = new BinaryWriter(File.Open(samplefilename, FileMode.Create)))
+                    using (BinaryWriter writer = new BinaryWriter(File.Open(saveSCDCSFile.FileName, FileMode.Create)))
                     {
                         for (int index = 0; index < SCDCSDataBuffer.Length; index++)
                         {

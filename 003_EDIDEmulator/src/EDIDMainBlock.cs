@@ -13,8 +13,7 @@ namespace EDIDEmulator
         /// </summary>
         public static bool UpdateRawBytes(int startByte, int startBit, int numberOfBits, List<byte> bytes)
         {
-            bool result = true; 
-            return result;
+            return true;
         }
     }
 }

@@ -22,8 +22,9 @@ namespace EDIDEmulator
         public static List<List<IEdidElement>> EDID_ElementStructure = new List<List<IEdidElement>>();
         public static int m_TagIndex = 0;
         /// <summary>
-        /// Grows by 128 for each block that some paths here build. It is a running total, not an
-        /// index into the buffer, and GenerateAllBlocks resets it to zero before a parse.
+        /// Grows by 128 for each block that some paths here build, so after a parse it is the start
+        /// of the next block; the Add CEA Block dialog builds its block there. GenerateAllBlocks
+        /// resets it to zero before a parse.
         /// </summary>
         public static int LastBlockEndIndex = 0;
         /// <summary>
@@ -100,21 +101,21 @@ namespace EDIDEmulator
                 // Byte 126 of the main block holds the extension count. It is read before the
                 // header bytes are rewritten, and the header is only bytes 0 to 7, so the order
                 // does not affect the value.
-                m_ExtBlockCount = MainBlockBytes[126];
+                m_ExtBlockCount = MainBlockBytes[EdidControl.NumOfExtenBlock];
                 EDID_ElementStructure.Clear();
 
 
 
                 // Forces the fixed 8-byte header pattern 00 FF FF FF FF FF FF 00, so it is always
                 // correct whatever was loaded.
-                MainBlockBytes[0] = (byte)(0);
-                MainBlockBytes[1] = (byte)(255);
-                MainBlockBytes[2] = (byte)(255);
-                MainBlockBytes[3] = (byte)(255);
-                MainBlockBytes[4] = (byte)(255);
-                MainBlockBytes[5] = (byte)(255);
-                MainBlockBytes[6] = (byte)(255);
-                MainBlockBytes[7] = (byte)(0);
+                MainBlockBytes[0] = 0;
+                MainBlockBytes[1] = 255;
+                MainBlockBytes[2] = 255;
+                MainBlockBytes[3] = 255;
+                MainBlockBytes[4] = 255;
+                MainBlockBytes[5] = 255;
+                MainBlockBytes[6] = 255;
+                MainBlockBytes[7] = 0;
 
                 MainBlockImplementation MainEntity = new MainBlockImplementation();
                 BlockTypeList.Add(BlockType.MAINBLOCK);
@@ -122,13 +123,13 @@ namespace EDIDEmulator
                 ListOfBlockInterfaceImplementation.Add(MainEntity);
 
                 // The tag byte of the first extension block, which starts at offset 128.
-                int ByteData = MainBlockBytes[128];
+                int blockTag = MainBlockBytes[128];
 
                 // With exactly one extension, only the block at offset 128 is dispatched. The loop
                 // below covers the same case, so both paths give the same result.
                 if (m_ExtBlockCount == 1)
                 {
-                    switch (ByteData)
+                    switch (blockTag)
                     {
                         // An empty-tag block adds nothing to the lists and does not advance
                         // LastBlockEndIndex.
@@ -172,9 +173,9 @@ namespace EDIDEmulator
                     // 1). For example, i = 2 gives offset 384.
                     for (int i = 0; i < m_ExtBlockCount; i++, StartIndex += 128)
                     {
-                        ByteData = MainBlockBytes[StartIndex];
+                        blockTag = MainBlockBytes[StartIndex];
 
-                        switch (ByteData)
+                        switch (blockTag)
                         {
 
                             case (int)BlockTags.EmptyBlock:
@@ -240,14 +241,14 @@ namespace EDIDEmulator
             try
             {
                 //Header
-                MainBlockBytes[0] = (byte)(0);
-                MainBlockBytes[1] = (byte)(255);
-                MainBlockBytes[2] = (byte)(255);
-                MainBlockBytes[3] = (byte)(255);
-                MainBlockBytes[4] = (byte)(255);
-                MainBlockBytes[5] = (byte)(255);
-                MainBlockBytes[6] = (byte)(255);
-                MainBlockBytes[7] = (byte)(0);
+                MainBlockBytes[0] = 0;
+                MainBlockBytes[1] = 255;
+                MainBlockBytes[2] = 255;
+                MainBlockBytes[3] = 255;
+                MainBlockBytes[4] = 255;
+                MainBlockBytes[5] = 255;
+                MainBlockBytes[6] = 255;
+                MainBlockBytes[7] = 0;
                 // Display descriptors are numbered on their own, separate from detailed timing
                 // numbers. For example, descriptor slots 2 to 4 holding two display descriptors
                 // are numbered 1 and 2.
@@ -332,7 +333,7 @@ namespace EDIDEmulator
             try
             {
                 ListOfEdidElements = new List<IEdidElement>();
-                int RevNum = (int)MainBlockBytes[StartIndex + 1];
+                int RevNum = MainBlockBytes[StartIndex + 1];
                 m_CEA_RevisionNumber = RevNum;
 
                 // Revision 3 holds a data block collection followed by timing descriptors. Other
@@ -665,9 +666,7 @@ namespace EDIDEmulator
 
                     for (i = 0; i < 8; i++)
                     {
-                        GridCell TstCell = new GridCell(MainBlockBytes[j].ToString("X").PadLeft(2, '0'));
-
-                        rowmain.Cells.Add(TstCell);
+                        rowmain.Cells.Add(new GridCell(MainBlockBytes[j].ToString("X").PadLeft(2, '0')));
                         j++;
 
                     }

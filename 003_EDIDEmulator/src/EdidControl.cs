@@ -506,7 +506,7 @@ namespace EDIDEmulator
             int extenBlocks = Edid.MainBlockBytes[NumOfExtenBlock];
             for (int blockStart = 128; blockStart <= extenBlocks * 128; blockStart += 128)
             {
-                if (Edid.MainBlockBytes[blockStart] == 0x02 && Edid.MainBlockBytes[blockStart + 1] == 0x03)
+                if (Edid.MainBlockBytes[blockStart] == (byte)BlockTags.CEA && Edid.MainBlockBytes[blockStart + 1] == 0x03)
                 {
                     int endAddress = blockStart + Edid.MainBlockBytes[blockStart + 2];
                     for (int address = blockStart + 4; address < endAddress; address += (Edid.MainBlockBytes[address] & 0x1F) + 1)

@@ -101,8 +101,7 @@ namespace EDIDEmulator
             updastat("Downloading Cypress Boot Programmer...");
             this.Refresh();
             FX3_FWDWNLOAD_ERROR_CODE enmError = 0;
-            String curDir = Application.ExecutablePath;
-            String strDirecotry = Directory.GetParent(curDir).FullName;
+            String strDirecotry = Directory.GetParent(Application.ExecutablePath).FullName;
             // The image is looked for next to the executable first, then two folders up.
             String strToBootProgrammerPath_1 = Path.Combine(strDirecotry, @"CyBootProgrammer.img");
             String strToBootProgrammerPath_2 = Path.Combine(strDirecotry, @"..\..\CyBootProgrammer.img");

@@ -132,7 +132,7 @@ namespace EDIDEmulator
                 saveEDIDFile.DefaultExt = ".bin";
                 if (saveEDIDFile.ShowDialog() == DialogResult.OK)
                 {
-                    int length = Math.Min(128 * (1 + Edid.MainBlockBytes[126]), Edid.MainBlockBytes.Length);
+                    int length = Math.Min(128 * (1 + Edid.MainBlockBytes[EdidControl.NumOfExtenBlock]), Edid.MainBlockBytes.Length);
                     byte[] edidBytes = new byte[length];
                     Array.Copy(Edid.MainBlockBytes, edidBytes, length);
                     File.WriteAllBytes(saveEDIDFile.FileName, edidBytes);
@@ -217,11 +217,11 @@ namespace EDIDEmulator
         {
             try
             {
-                int extensionCount = Edid.MainBlockBytes[126];
+                int extensionCount = Edid.MainBlockBytes[EdidControl.NumOfExtenBlock];
                 if (extensionCount > 0)
                 {
                     Array.Clear(Edid.MainBlockBytes, 128 * extensionCount, 128);
-                    Edid.MainBlockBytes[126] = (byte)(extensionCount - 1);
+                    Edid.MainBlockBytes[EdidControl.NumOfExtenBlock] = (byte)(extensionCount - 1);
                     ModuleHelper.CalculateCheckSum(0);
                     edidControl.DisplayEDID();
                 }
@@ -240,7 +240,7 @@ namespace EDIDEmulator
         {
             try
             {
-                int blockStart = 128 * (1 + Edid.MainBlockBytes[126]);
+                int blockStart = 128 * (1 + Edid.MainBlockBytes[EdidControl.NumOfExtenBlock]);
                 if (blockStart + 128 > Edid.MainBlockBytes.Length)
                 {
                     lblMessage.Text = "No room for another extension block";
@@ -256,7 +256,7 @@ namespace EDIDEmulator
                 if (Edid.BlockTypeList.Count > blockCount)
                 {
                     Edid.MainBlockBytes[blockStart] = (byte)BlockTags.CEA;
-                    Edid.MainBlockBytes[126]++;
+                    Edid.MainBlockBytes[EdidControl.NumOfExtenBlock]++;
                     ModuleHelper.CalculateCheckSum(0);
                     ModuleHelper.CalculateCheckSum(blockStart);
                 }

@@ -111,7 +111,7 @@ namespace EDIDEmulator
         /// Device address used by ReadI2C and WriteI2C; CheckScramblerEnabled uses its own local
         /// copy of the same value.
         /// </summary>
-        private static byte m_devAddress = (byte)0x04;
+        private static byte m_devAddress = 0x04;
         /// <summary>
         /// Write the data to given I2C register address
         /// </summary>
@@ -142,7 +142,7 @@ namespace EDIDEmulator
         /// </summary>
         /// <param name="cyFx3">Developement board information</param>
         /// <param name="setValue">0 = unchecked, 1 = checked;</param>
-        /// <returns>True if HDMI source is also unscrambled else False</returns>
+        /// <returns>True when the write and the read-back of register 0x20 succeeded</returns>
         public static bool CheckScramblerEnabled(ref CypressFx3 cyFx3, Int32 setValue, out string strValue)
         {
             strValue = "";
@@ -159,8 +159,7 @@ namespace EDIDEmulator
             try
             {
                 regAddr = 0x20; //Scrambler status
-                int numOfBytesToRead = 1;
-                rgbBuf = new byte[numOfBytesToRead];
+                rgbBuf = new byte[1];
                 returnVal = cyFx3.ReadI2C(addr, regAddr, ref numberOfBytesToRead, out rgbBuf);
                 // Holds the bit as read, and is overwritten below by the value just written and
                 // then by a fresh read-back.
@@ -279,17 +278,15 @@ namespace EDIDEmulator
                 // The checksum occupies the last byte of the 128-byte block and is not included in
                 // the sum.
                 int LastBlockIndex = BlockStartIndex + 127;
-                //block tag index
-                int blockTag = BlockStartIndex;
 
                 int iBytesSum = 0;
                 string edidHexCheckSumValue = "";
 
                 // A first byte of 2 marks a CEA extension, which is validated before the sum is
                 // taken because validation can change the block bytes.
-                if(Edid.MainBlockBytes[blockTag] == 2)
+                if(Edid.MainBlockBytes[BlockStartIndex] == (byte)BlockTags.CEA)
                 {
-                    CEABlockValidationClass.ValidateCEABlockData(blockTag);
+                    CEABlockValidationClass.ValidateCEABlockData(BlockStartIndex);
                 }
                 //Adding all the bytes
                 for (int index = BlockStartIndex; index < LastBlockIndex; index++)

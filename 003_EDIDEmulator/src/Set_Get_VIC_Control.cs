@@ -122,9 +122,7 @@ namespace EDIDEmulator
 
         private void btnHotPlugOff_Click(object sender, EventArgs e)
         {
-            bool returnValue = false;
-            returnValue = SetHotPlugOFF();
-            if (returnValue)
+            if (SetHotPlugOFF())
             {
                  m_HotPlugSet= false;
                  // The emulator's controls are refreshed only after the device accepts the change.
@@ -135,9 +133,7 @@ namespace EDIDEmulator
 
         public bool SetHotPlugOFF()
         {
-            bool result = false;
-            result = m_RefCypress.SetHPDOFF(200);
-            return result;
+            return m_RefCypress.SetHPDOFF(200);
         }
 
         public bool SetHotPlugOn()
@@ -152,9 +148,7 @@ namespace EDIDEmulator
 
         private void btnHotPlugOn_Click(object sender, EventArgs e)
         {
-            bool returnValue = false;
-            returnValue = SetHotPlugOn();
-            if (returnValue)
+            if (SetHotPlugOn())
             {
                 m_HotPlugSet = true;
                 m_EDIDControlRef.m_EDIDEmulatorRef.RefreshControls();
