@@ -1374,7 +1374,7 @@ namespace EDIDEmulator
         }
        
         /// <summary>
-        /// call ReadEDIDFile from EDIDEmulator.cs
+        /// call ReadEDIDFile of the EDIDEmulator class
         /// </summary>
         /// <param name="filename"></param>
         private byte[] ReadEDIDFile(string filename, EdidControl edidControl)
